@@ -9,7 +9,7 @@ using selmcrmi;
 
 namespace EnterpriseMaintenance.Dialogs
 {
-    using GFIAppFramework;
+    using GfiAppFramework;
     using EnterpriseMaintenance.Properties;
 
     public partial class DRestartService : Form
