@@ -7,7 +7,6 @@ using System.Text;
 using System.Threading;
 using System.IO;
 using DLib.v2;
-using Logger;
 using selmcrmi.FilteringConfig;
 using selmcrmi;
 using selmcrmi.DatabaseMaintenance;

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using CommonUtils;
-using LANDETROAppFramework;
 
 namespace EnterpriseMaintenance.Controls
 {
