@@ -6,6 +6,20 @@ namespace GfiAppFramework.UI
 {
     public class ActionLinkLabel : LinkLabel
     {
+        bool m_shown = true;
+
         public bool StartsGroup { get; set; }
+
+        // Its own visibility, whether or not its panel is shown yet.
+        internal bool IsShown
+        {
+            get { return m_shown; }
+        }
+
+        protected override void SetVisibleCore(bool value)
+        {
+            m_shown = value;
+            base.SetVisibleCore(value);
+        }
     }
 }

@@ -57,19 +57,31 @@ namespace GfiAppFramework.UI
             Invalidate();
         }
 
+        // Fits the panel's height to the title and its visible actions.
+        public void AutoResize()
+        {
+            Height = LayoutActions() + 6;
+        }
+
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
+            LayoutActions();
+        }
+
+        int LayoutActions()
+        {
             int y = TitleHeight + 4;
             foreach (ActionLinkLabel action in m_actions)
             {
-                if (!action.Visible)
+                if (!action.IsShown)
                     continue;
                 if (action.StartsGroup)
                     y += 8;
                 action.SetBounds(12, y, System.Math.Max(Width - 18, 10), action.PreferredHeight);
                 y += action.Height + 2;
             }
+            return y;
         }
 
         protected override void OnPaint(PaintEventArgs e)
