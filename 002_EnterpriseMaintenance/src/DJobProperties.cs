@@ -13,6 +13,7 @@ using selmcrmi;
 using selmcrmi.DatabaseMaintenance;
 using DLib;
 using selmcrmi.DbConnections;
+using selmcrmi.ImportExportSettings;
 
 namespace EnterpriseMaintenance
 {

@@ -114,9 +114,16 @@ namespace EnterpriseMaintenance
 			get{return isReadOnly;}
 		}
 
-		public selmcrmi.ImportExportSettings.ImpExpJob GetNewJob()
+		public selmcrmi.ImportExportSettings.ImportExportJob GetNewJob()
 		{
-			selmcrmi.ImportExportSettings.ImpExpJob impJob = new selmcrmi.ImportExportSettings.ImpExpJob();
+			selmcrmi.ImportExportSettings.ImportExportJob impJob = new selmcrmi.ImportExportSettings.ImportExportJob();
+			// The wizard's age threshold in hours is stored as the job's "older than" range in whole days.
+			void SetOlderThanHours(int hours)
+			{
+				impJob.TimeAmount = (hours + 23) / 24;
+				impJob.Occurrence = selmcrmi.ImportExportSettings.ImportExportJob.DataRangePattern.Days.ToString();
+				impJob.Period = "o" + impJob.TimeAmount + "d";
+			}
 			impJob.Enabled = true; //new jobs are always enabled
 			// The new job gets a priority one above the highest stored value. For example, if the
 			// maximum is 4, the new job gets 5.
@@ -125,22 +132,29 @@ namespace EnterpriseMaintenance
 			if ( rbDeleteData.Checked )
 			{
 				//delete data
-				impJob.JobType = selmcrmi.ImportExportSettings.JobType.DELETE_ALL_DATA;
-				impJob.SourceLocType = deleteJobControl.UseBackupDb ? selmcrmi.ImportExportSettings.LocationType.BACKUP_DATABASE : selmcrmi.ImportExportSettings.LocationType.MAIN_DATABASE;
+				impJob.Type = selmcrmi.ImportExportSettings.ImportExportJob.JobType.CommitDeletion;
+				selmcrmi.DbConnections.DbConnInfo sourceDb = deleteJobControl.UseBackupDb ? selmcrmi.DbConnections.DbConnsMgr.BackupDatabaseConnection : selmcrmi.DbConnections.DbConnsMgr.MainFileStorage;
+				impJob.IsSourceDBMain = !deleteJobControl.UseBackupDb;
+				impJob.Path = sourceDb.Path;
+				impJob.DLibName = sourceDb.DbName;
 				// Hours is the age threshold for events. The designer default of 168 is 7 × 24,
 				// one week.
-				impJob.BackupEventsOlderThanHours = deleteJobControl.Hours;
+				SetOlderThanHours(deleteJobControl.Hours);
 			}
 
 			else if ( rbExportToDatabase.Checked )
 			{
 				//export to database
-				impJob.JobType = selmcrmi.ImportExportSettings.JobType.EXPORT_TO_DATABASE;
-				// A backup destination is identified by DestinationLocType alone, so no name is
-				// stored for it.
-				impJob.DestinationLocation.LocationName = exportToDatabaseControl.ExportToBackupDatabase ? "" : exportToDatabaseControl.DatabaseName;
-				impJob.DestinationLocType = exportToDatabaseControl.ExportToBackupDatabase ? selmcrmi.ImportExportSettings.LocationType.BACKUP_DATABASE : selmcrmi.ImportExportSettings.LocationType.SEPARATE_DATABASE;
-				impJob.BackupEventsOlderThanHours = exportToDatabaseControl.Hours;
+				impJob.Type = selmcrmi.ImportExportSettings.ImportExportJob.JobType.ExportToSQL;
+				// The backup database is taken from its connection. A separate database is reached
+				// on the same server, with the same credentials, as the main database connection.
+				selmcrmi.DbConnections.DbConnInfo destDb = exportToDatabaseControl.ExportToBackupDatabase ? selmcrmi.DbConnections.DbConnsMgr.BackupDatabaseConnection : selmcrmi.DbConnections.DbConnsMgr.MainDatabaseConnection;
+				impJob.SqlServerName = destDb.Server;
+				impJob.SqlDatabaseName = exportToDatabaseControl.ExportToBackupDatabase ? destDb.DbName : exportToDatabaseControl.DatabaseName;
+				impJob.DBAuthenticationType = destDb.UseWinAuth ? selmcrmi.ImportExportSettings.ImportExportJob.AuthenticationType.WindowsAuthentication : selmcrmi.ImportExportSettings.ImportExportJob.AuthenticationType.SqlAuthentication;
+				impJob.SqlUserName = destDb.UserName;
+				impJob.SqlPassword = destDb.Password;
+				SetOlderThanHours(exportToDatabaseControl.Hours);
 				impJob.RolloverDatabase = exportToDatabaseControl.AutoRolloverDB;
 				impJob.RunJobIfMainDbOverMaxSize = exportToDatabaseControl.RunJobOnly;
 				impJob.MaxDbSize = exportToDatabaseControl.MaxDbSize;
@@ -151,17 +165,17 @@ namespace EnterpriseMaintenance
 			else if ( rbExportToFile.Checked )
 			{
 				//export to file
-				impJob.JobType = selmcrmi.ImportExportSettings.JobType.EXPORT_TO_FILE;
-				impJob.DestinationLocation.LocationName = exportToFileControl.FolderPath;
-				impJob.BackupEventsOlderThanHours = exportToFileControl.Hours;
-				impJob.Password = encryptDataControl.Password;
+				impJob.Type = selmcrmi.ImportExportSettings.ImportExportJob.JobType.ExportToFolder;
+				impJob.Path = exportToFileControl.FolderPath;
+				SetOlderThanHours(exportToFileControl.Hours);
+				impJob.DestinationPassword = encryptDataControl.Password;
 
-				// SourceLocType is set only for the backup database. Otherwise it keeps the value
-				// ImpExpJob starts with.
+				// IsSourceDBMain is set only for the backup database. Otherwise it keeps the value
+				// ImportExportJob starts with.
 				if (!selectDatabaseControl.IsDatabaseMain)
 				{
 					GFILog.LogInfo("Export to file : Select Database is backup");
-					impJob.SourceLocType = selmcrmi.ImportExportSettings.LocationType.BACKUP_DATABASE;
+					impJob.IsSourceDBMain = false;
 				}
 			}
 
@@ -172,24 +186,19 @@ namespace EnterpriseMaintenance
 				// this route.
 				if (importFromFileControl.IsMainFileBackendSelected)
 				{
-					impJob.JobType = selmcrmi.ImportExportSettings.JobType.IMPORT_FROM_DATABASE;
+					impJob.Type = selmcrmi.ImportExportSettings.ImportExportJob.JobType.ImportFromSQL;
 					
 					//set source location to backend
-					selmcrmi.ImportExportSettings.Location sourceLoc = new selmcrmi.ImportExportSettings.Location();
-					sourceLoc.LocationName = selmcrmi.DbConnections.DbConnsMgr.MainInternalDbConn.DbName;
-					sourceLoc.MachineName = selmcrmi.DbConnections.DbConnsMgr.MainInternalDbConn.Server;
-					sourceLoc.UserName = selmcrmi.DbConnections.DbConnsMgr.MainInternalDbConn.UserName;
-					sourceLoc.Password = selmcrmi.DbConnections.DbConnsMgr.MainInternalDbConn.Password;
-					sourceLoc.UseWinAuth = selmcrmi.DbConnections.DbConnsMgr.MainInternalDbConn.UseWinAuth;
-
-
-					impJob.SourceLocType = selmcrmi.ImportExportSettings.LocationType.MAIN_FILES_BACKEND;
-					impJob.SourceLocation = sourceLoc;
+					impJob.SqlDatabaseName = selmcrmi.DbConnections.DbConnsMgr.MainInternalDbConn.DbName;
+					impJob.SqlServerName = selmcrmi.DbConnections.DbConnsMgr.MainInternalDbConn.Server;
+					impJob.SqlUserName = selmcrmi.DbConnections.DbConnsMgr.MainInternalDbConn.UserName;
+					impJob.SqlPassword = selmcrmi.DbConnections.DbConnsMgr.MainInternalDbConn.Password;
+					impJob.DBAuthenticationType = selmcrmi.DbConnections.DbConnsMgr.MainInternalDbConn.UseWinAuth ? selmcrmi.ImportExportSettings.ImportExportJob.AuthenticationType.WindowsAuthentication : selmcrmi.ImportExportSettings.ImportExportJob.AuthenticationType.SqlAuthentication;
 				}
 				else
 				{
-					impJob.JobType =selmcrmi.ImportExportSettings.JobType.IMPORT_FROM_FILE;
-					impJob.SourceLocation.LocationName = importFromFileControl.FolderPath;
+					impJob.Type = selmcrmi.ImportExportSettings.ImportExportJob.JobType.ImportFromFolder;
+					impJob.Path = importFromFileControl.FolderPath;
 					impJob.Password = decryptDataControl.Password;
 				}
 
@@ -197,19 +206,14 @@ namespace EnterpriseMaintenance
 				// the main database connection.
 				if (!importToDatabaseControl.IsMainDatabaseSelected)
 				{
-					impJob.DestinationLocType = selmcrmi.ImportExportSettings.LocationType.SEPARATE_DATABASE;
+					impJob.IsDestinationDBMain = false;
 
-					selmcrmi.ImportExportSettings.Location destLoc = new selmcrmi.ImportExportSettings.Location();
-					destLoc.LocationName = importToDatabaseControl.OtherDatabaseName;
-					destLoc.MachineName = selmcrmi.DbConnections.DbConnsMgr.MainDatabaseConnection.Server;
-					destLoc.UseWinAuth = selmcrmi.DbConnections.DbConnsMgr.MainDatabaseConnection.UseWinAuth;
-					destLoc.Password = selmcrmi.DbConnections.DbConnsMgr.MainDatabaseConnection.Password;
-					destLoc.UserName = selmcrmi.DbConnections.DbConnsMgr.MainDatabaseConnection.UserName;
-					impJob.DestinationLocation = destLoc;
+					impJob.DestinationDLibName = importToDatabaseControl.OtherDatabaseName;
+					impJob.DestinationPath = selmcrmi.DbConnections.DbConnsMgr.MainDatabaseConnection.Path;
 				}
 				else
 				{
-					impJob.DestinationLocType = selmcrmi.ImportExportSettings.LocationType.MAIN_DATABASE;
+					impJob.IsDestinationDBMain = true;
 				}
 
 			
@@ -217,7 +221,9 @@ namespace EnterpriseMaintenance
 
 			// Log types and filters from the filter page apply to every job type.
 			impJob.LogTypes = dataFilterControl.LogTypes;
-			impJob.Filters = dataFilterControl.JobFilters;
+			foreach (selmcrmi.DbStructure.LogType logType in impJob.LogTypes)
+				if (dataFilterControl.JobFilters.ContainsKey(logType))
+					impJob.Filter.Lines.AddRange(dataFilterControl.JobFilters[logType].Filter.Lines);
 
 			return impJob;
 		}
@@ -449,7 +455,7 @@ namespace EnterpriseMaintenance
       private void wizardNewJob_Load(object sender, EventArgs e)
       {
          selmcrmi.Licensing licensing = new selmcrmi.Licensing();
-         General.LicenseValidator licenseValidator = new General.LicenseValidator(licensing.LicenseKey);
+         selmcrmi.LicenseValidator.LicenseValidator licenseValidator = new selmcrmi.LicenseValidator.LicenseValidator(licensing.LicenseKey);
          // Export and import need a licence that is valid, not expired and has the connector.
          hasExRights = licenseValidator.IsValid && !licenseValidator.IsExpired && licenseValidator.HasConnector;
       }

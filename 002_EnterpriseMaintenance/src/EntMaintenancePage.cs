@@ -297,9 +297,9 @@ namespace EnterpriseMaintenance
                         GFILog.LogError("Failed to add the new job. Exception: " + ex.Message);
                     }
                     LoadJobsList();
-                    Audit.LogInfo(Properties.Resources.AuditCreateJob, job.Id, job.JobTypeMapper()[job.Type]);
-                    Audit.LogInfoDB(4, string.Format(Properties.Resources.AuditCreateJob, job.Id, job.JobTypeMapper()[job.Type]));
-                    AuditOperation.LogInfo("Database Operations: Create ", job.Id + "-" + job.JobTypeMapper()[job.Type]);
+                    Audit.LogInfo(Properties.Resources.AuditCreateJob, job.Id, ImportExportJob.JobTypeNames[job.Type]);
+                    Audit.LogInfoDB(4, string.Format(Properties.Resources.AuditCreateJob, job.Id, ImportExportJob.JobTypeNames[job.Type]));
+                    AuditOperation.LogInfo("Database Operations: Create ", job.Id + "-" + ImportExportJob.JobTypeNames[job.Type]);
                 }
             }
         }
@@ -541,28 +541,28 @@ namespace EnterpriseMaintenance
         {
             switch (job.Type)
             {
-                case ImportExportJob.JobType.EXPORT_TO_FILE:
+                case ImportExportJob.JobType.ExportToFolder:
                     return String.Format("Export to file in {0}", job.Path);
 
-                case ImportExportJob.JobType.EXPORT_TO_SQLDATABASE:
+                case ImportExportJob.JobType.ExportToSQL:
                     return String.Format("Export to database {0} on server {1}", job.SqlDatabaseName, job.SqlServerName);
 
-                case ImportExportJob.JobType.DELETE_ARCHIVE:
+                case ImportExportJob.JobType.CommitDeletion:
                     return string.Format("Delete events from {0}", job.Path);
 
-                case ImportExportJob.JobType.COPY:
+                case ImportExportJob.JobType.CopyData:
                     return String.Format("Copy data from {0} to {1}", job.Path, job.DestinationPath);
                 
-                case ImportExportJob.JobType.IMPORT_LEGACY_FILE:
+                case ImportExportJob.JobType.ImportFromLegacyFS:
                     return String.Format("Import from legacy file storage {0}", job.Path);
 
-                case ImportExportJob.JobType.IMPORT_FROM_FILE:
+                case ImportExportJob.JobType.ImportFromFolder:
                     return String.Format("Import files from folder {0}", job.Path);
 
-                case ImportExportJob.JobType.IMPORT_LEGACY_FOLDER:
+                case ImportExportJob.JobType.ImportFromFolderPlus:
                     return String.Format("Import legacy files from folder {0}", job.Path);
 
-                case ImportExportJob.JobType.IMPORT_FROM_SQLDATABASE:
+                case ImportExportJob.JobType.ImportFromSQL:
                     return String.Format("Import from SQL database {0} on server {1}", job.SqlDatabaseName, job.SqlServerName);
 
                 default:
@@ -637,23 +637,23 @@ namespace EnterpriseMaintenance
         {
             switch (job.Type)
             {
-                case ImportExportJob.JobType.DELETE_ARCHIVE:
+                case ImportExportJob.JobType.CommitDeletion:
                     // Each disabled icon sits four places after its enabled icon in imageList.
                     // Indices 8 and 9 are the sort-direction arrows used by SetSortColumn. A type
                     // that is not listed gets -1, which means no image.
                     return (job.Enabled) ? 3 : 7;
 
-                case ImportExportJob.JobType.COPY:
-                case ImportExportJob.JobType.EXPORT_TO_SQLDATABASE:
+                case ImportExportJob.JobType.CopyData:
+                case ImportExportJob.JobType.ExportToSQL:
                     return (job.Enabled) ? 0 : 4;
 
-                case ImportExportJob.JobType.EXPORT_TO_FILE:
+                case ImportExportJob.JobType.ExportToFolder:
                     return (job.Enabled) ? 1 : 5;
 
-                case ImportExportJob.JobType.IMPORT_FROM_FILE:
-                case ImportExportJob.JobType.IMPORT_FROM_SQLDATABASE:
-                case ImportExportJob.JobType.IMPORT_LEGACY_FOLDER:
-                case ImportExportJob.JobType.IMPORT_LEGACY_FILE:
+                case ImportExportJob.JobType.ImportFromFolder:
+                case ImportExportJob.JobType.ImportFromSQL:
+                case ImportExportJob.JobType.ImportFromFolderPlus:
+                case ImportExportJob.JobType.ImportFromLegacyFS:
                     return (job.Enabled) ? 2 : 6;
 
                 default:
