@@ -12,6 +12,7 @@ using selmcrmi;
 using selmcrmi.DatabaseMaintenance;
 using DLib;
 using selmcrmi.DbConnections;
+using selmcrmi.ImportExportSettings;
 
 namespace EnterpriseMaintenance
 {
