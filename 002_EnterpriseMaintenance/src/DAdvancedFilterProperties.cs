@@ -133,7 +133,7 @@ namespace EnterpriseMaintenance
 			bool result = true;
 			foreach (FilterLine line in FilterLines)
 			{
-				opWrap += line.OpenBracketsCount;
+				opWrap += line.OpenedBracketsCount;
 				// Fails as soon as a closing bracket has no earlier opening bracket, even when the
 				// total count would balance later. Example: closes 1,0 and opens 0,1 fail on the
 				// first line.
@@ -170,7 +170,7 @@ namespace EnterpriseMaintenance
 		private ListViewItem AddFilter(FilterLine filter)
 		{
 			ListViewItem item = new ListViewItem(GetOpenBrackets(filter) + filter.FieldName);
-			item.SubItems.Add(DW3CRuleProperties.FieldOperatorToString(filter.FieldOperator, filter.NotOperator));
+			item.SubItems.Add(FieldOperatorToString(filter.FieldOperator, filter.NotOperator));
 			item.SubItems.Add(filter.DisplayValue + GetCloseBrackets(filter));
 			item.SubItems.Add(LinkOpToString(filter.LineLinkOperator));
 			item.ImageIndex = 0;
@@ -180,7 +180,7 @@ namespace EnterpriseMaintenance
 		private string GetOpenBrackets(FilterLine filter)
 		{
 			string brackets = "";
-			for (int i = 0; i < filter.OpenBracketsCount; ++i)
+			for (int i = 0; i < filter.OpenedBracketsCount; ++i)
 			{
 				brackets += "(";
 			}
@@ -245,7 +245,7 @@ namespace EnterpriseMaintenance
 		private bool HasExtendedGroup()
 		{
 			// Only these log types offer the extended tag group in the condition dialog.
-			return (this.logType == LogType.WindowsLog || this.logType == LogType.AdsLog);
+			return (this.logType == LogType.WindowsEvents || this.logType == LogType.CustomerDatabaseEvents);
 		}
 
 		private void btnAdd_Click(object sender, EventArgs e)
@@ -369,9 +369,9 @@ namespace EnterpriseMaintenance
 				bracketsToolStripMenuItem.Enabled = true;
 				// Each bracket item is enabled only when its handler would change the first
 				// selected line, keeping the counts between 0 and maxBracketsNumber.
-				mnuBracketAddLeft.Enabled = line.OpenBracketsCount < maxBracketsNumber;
+				mnuBracketAddLeft.Enabled = line.OpenedBracketsCount < maxBracketsNumber;
 				mnuBracketAddRight.Enabled = line.ClosedBracketsCount < maxBracketsNumber;
-				mnuBracketRemoveLeft.Enabled = line.OpenBracketsCount > 0;
+				mnuBracketRemoveLeft.Enabled = line.OpenedBracketsCount > 0;
 				mnuBracketRemoveRight.Enabled = line.ClosedBracketsCount > 0;
 			}
 			else
@@ -405,9 +405,9 @@ namespace EnterpriseMaintenance
 			if (lvRestrictions.SelectedIndices.Count > 0)
 			{
 				FilterLine line = FilterLines[lvRestrictions.SelectedIndices[0]];
-				if (line.OpenBracketsCount < maxBracketsNumber)
+				if (line.OpenedBracketsCount < maxBracketsNumber)
 				{
-					line.OpenBracketsCount++;
+					line.OpenedBracketsCount++;
 					lvRestrictions.Refresh();
 					this.IsDirty = true;
 				}
@@ -419,9 +419,9 @@ namespace EnterpriseMaintenance
 			if (lvRestrictions.SelectedIndices.Count > 0)
 			{
 				FilterLine line = FilterLines[lvRestrictions.SelectedIndices[0]];
-				if (line.OpenBracketsCount > 0)
+				if (line.OpenedBracketsCount > 0)
 				{
-					line.OpenBracketsCount--;
+					line.OpenedBracketsCount--;
 					lvRestrictions.Refresh();
 					this.IsDirty = true;
 				}
@@ -489,9 +489,9 @@ namespace EnterpriseMaintenance
             {
                 switch (logType)
                 {
-                    case LogType.WindowsLog:
+                    case LogType.WindowsEvents:
                         return "EXT_TAGS";
-                    case LogType.AdsLog:
+                    case LogType.CustomerDatabaseEvents:
                         return "EXTRA_FIELDS";
                     default:
                         return "";
@@ -575,7 +575,7 @@ namespace EnterpriseMaintenance
         {
             switch (logType)
             {
-                case LogType.WindowsLog:
+                case LogType.WindowsEvents:
                     return LoadWinExtendedGroup(showCustomFields, showSecurityTags, showVistaTags);
 
                 default:

@@ -8,7 +8,7 @@ using System.Threading;
 using System.IO;
 using DLib.v2;
 using Logger;
-using selmcrmi.FilteringConfig;
+using selmcrmi.FiltersSettings;
 using selmcrmi;
 using selmcrmi.DatabaseMaintenance;
 using DLib;
@@ -1120,12 +1120,12 @@ namespace EnterpriseMaintenance
                 filterLine.FieldType = FieldType.date;
                 if (radioButtonOlderThan.Checked)
                 {
-                    filterLine.FieldOperator = FieldOperator.LT;
+                    filterLine.FieldOperator = FieldOperator.Less_Than;
                     selectedFilterValue = maintenanceDateRangeOlderThan.GetNumberOfDays;
                 }
                 else if (radioButtonInTheLast.Checked)
                 {
-                    filterLine.FieldOperator = FieldOperator.GT;
+                    filterLine.FieldOperator = FieldOperator.Greater_Than;
                     selectedFilterValue = maintenanceDateRangeInTheLast.GetNumberOfDays;
                 }
                 DateTime dNow = DateTime.Now;

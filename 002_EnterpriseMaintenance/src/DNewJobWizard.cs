@@ -77,12 +77,12 @@ namespace EnterpriseMaintenance
 		private void DNewJobWizard_Load(object sender, System.EventArgs e)
       {         
          List<selmcrmi.DbStructure.LogType> types = new List<selmcrmi.DbStructure.LogType>();
-         types.Add( selmcrmi.DbStructure.LogType.WIN );
-         types.Add( selmcrmi.DbStructure.LogType.SNMP );
-         types.Add( selmcrmi.DbStructure.LogType.WEB );
+         types.Add( selmcrmi.DbStructure.LogType.WindowsEvents );
+         types.Add( selmcrmi.DbStructure.LogType.SnmpTrap );
+         types.Add( selmcrmi.DbStructure.LogType.W3CEx );
          types.Add( selmcrmi.DbStructure.LogType.FW1 );
          types.Add(selmcrmi.DbStructure.LogType.RAW);
-         types.Add(selmcrmi.DbStructure.LogType.SNMP);
+         types.Add(selmcrmi.DbStructure.LogType.SnmpTrap);
          types.Add(selmcrmi.DbStructure.LogType.EMail);
 
 			// This replaces the LogTypes list that the designer loads from resources.

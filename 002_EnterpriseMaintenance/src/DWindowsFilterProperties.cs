@@ -93,7 +93,7 @@ namespace EnterpriseMaintenance
         private void DWindowsFilterProperties_Load(object sender, System.EventArgs e)
         {
             ActiveControl = edEvents;
-            logType = selmcrmi.DbStructure.LogType.LtWinEvents;
+            logType = selmcrmi.DbStructure.LogType.WindowsEvents;
             LoadConditions();
             LoadAdvancedFiltering();
         }
@@ -338,7 +338,7 @@ namespace EnterpriseMaintenance
             {
                 // Opening brackets are counted before closing ones, so a line such as "( x )"
                 // balances on its own.
-                counter += line.OpenBracketsCount;
+                counter += line.OpenedBracketsCount;
                 // A negative count means a close bracket with no matching open bracket before it.
                 // Checking stops at the first such line.
                 if (counter - line.ClosedBracketsCount < 0)
@@ -409,7 +409,7 @@ namespace EnterpriseMaintenance
         private System.Windows.Forms.ListViewItem AddFilter(selmcrmi.FiltersSettings.FilterLine filter)
         {
             System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem(GetOpenBrackets(filter) + filter.FieldName);
-            item.SubItems.Add(ScanningProfiles.DW3CRuleProperties.FieldOperatorToString(filter.FieldOperator, filter.NotOperator));
+            item.SubItems.Add(FieldOperatorToString(filter.FieldOperator, filter.NotOperator));
             item.SubItems.Add(filter.DisplayValue + GetCloseBrackets(filter));
             item.SubItems.Add(LinkOpToString(filter.LineLinkOperator));
             item.ImageIndex = 0;
@@ -424,7 +424,7 @@ namespace EnterpriseMaintenance
         private string GetOpenBrackets(selmcrmi.FiltersSettings.FilterLine filter)
         {
             string brackets = "";
-            for (int i = 0; i < filter.OpenBracketsCount; i++)
+            for (int i = 0; i < filter.OpenedBracketsCount; i++)
             {
                 brackets += "(";
             }
@@ -461,7 +461,7 @@ namespace EnterpriseMaintenance
         {
             switch (op)
             {
-                case selmcrmi.FiltersSettings.FieldOperator.Eq:
+                case selmcrmi.FiltersSettings.FieldOperator.Equal:
                     if (!not)
                     {
                         return Properties.Resources.OperatorEqual;
@@ -470,11 +470,11 @@ namespace EnterpriseMaintenance
                     {
                         return Properties.Resources.OperatorNotEqual;
                     }
-                case selmcrmi.FiltersSettings.FieldOperator.Gt:
+                case selmcrmi.FiltersSettings.FieldOperator.Greater_Than:
                     return Properties.Resources.GreaterThan;
-                case selmcrmi.FiltersSettings.FieldOperator.Lt:
+                case selmcrmi.FiltersSettings.FieldOperator.Less_Than:
                     return Properties.Resources.LessThan;
-                case selmcrmi.FiltersSettings.FieldOperator.Contains:
+                case selmcrmi.FiltersSettings.FieldOperator.InTheList:
                     if (!not)
                     {
                         return Properties.Resources.OperatorContains;
@@ -512,7 +512,7 @@ namespace EnterpriseMaintenance
         /// </summary>
         private bool HasExtendedGroup()
         {
-            return ((logType == selmcrmi.DbStructure.LogType.LtWinEvents) || (logType == selmcrmi.DbStructure.LogType.LtCustomerDatabaseEvents));
+            return ((logType == selmcrmi.DbStructure.LogType.WindowsEvents) || (logType == selmcrmi.DbStructure.LogType.CustomerDatabaseEvents));
         }
 
         /// <summary>
@@ -571,7 +571,7 @@ namespace EnterpriseMaintenance
         /// </summary>
         private void btnAdvancedConditions_Click(object sender, System.EventArgs e)
         {
-            DAdvancedFilterProperties filterProperties = new DAdvancedFilterProperties(selmcrmi.DbStructure.LogType.LtWinEvents);
+            DAdvancedFilterProperties filterProperties = new DAdvancedFilterProperties(selmcrmi.DbStructure.LogType.WindowsEvents);
 
             filterProperties.FilterLines = GetFilterLines(extendedFilters);
 
@@ -624,9 +624,9 @@ namespace EnterpriseMaintenance
             {
                 switch (logType)
                 {
-                    case selmcrmi.DbStructure.LogType.LtWinEvents:
+                    case selmcrmi.DbStructure.LogType.WindowsEvents:
                         return "EXT_TAGS";
-                    case selmcrmi.DbStructure.LogType.LtCustomerDatabaseEvents:
+                    case selmcrmi.DbStructure.LogType.CustomerDatabaseEvents:
                         return "EXTRA_FIELDS";
                     default:
                         return "";
@@ -719,7 +719,7 @@ namespace EnterpriseMaintenance
         {
             switch (logType)
             {
-                case selmcrmi.DbStructure.LogType.LtWinEvents:
+                case selmcrmi.DbStructure.LogType.WindowsEvents:
                     return LoadWinExtendedGroup(showCustomFields, showSecurityTags, showVistaTags);
                 default:
                     return new System.Collections.Generic.List<EventBrowserUtils.Settings.ExtTag>();
@@ -845,9 +845,9 @@ namespace EnterpriseMaintenance
             if (lvRestrictions.SelectedIndices.Count > 0)
             {
                 selmcrmi.FiltersSettings.FilterLine line = FilterLines[lvRestrictions.SelectedIndices[0]];
-                if (line.OpenBracketsCount < maxBracketsNumber)
+                if (line.OpenedBracketsCount < maxBracketsNumber)
                 {
-                    line.OpenBracketsCount++;
+                    line.OpenedBracketsCount++;
                     // Refresh alone is enough here, because bracket changes do not alter the
                     // number of rows.
                     lvRestrictions.Refresh();
@@ -861,9 +861,9 @@ namespace EnterpriseMaintenance
             if (lvRestrictions.SelectedIndices.Count > 0)
             {
                 selmcrmi.FiltersSettings.FilterLine line = FilterLines[lvRestrictions.SelectedIndices[0]];
-                if (line.OpenBracketsCount > 0)
+                if (line.OpenedBracketsCount > 0)
                 {
-                    line.OpenBracketsCount--;
+                    line.OpenedBracketsCount--;
                     lvRestrictions.Refresh();
                     IsDirty = true;
                 }
@@ -914,9 +914,9 @@ namespace EnterpriseMaintenance
             {
                 selmcrmi.FiltersSettings.FilterLine line = FilterLines[lvRestrictions.SelectedIndices[0]];
                 bracketsToolStripMenuItem.Enabled = true;
-                mnuBracketAddLeft.Enabled = (line.OpenBracketsCount < maxBracketsNumber);
+                mnuBracketAddLeft.Enabled = (line.OpenedBracketsCount < maxBracketsNumber);
                 mnuBracketAddRight.Enabled = (line.ClosedBracketsCount < maxBracketsNumber);
-                mnuBracketRemoveLeft.Enabled = (line.OpenBracketsCount > 0);
+                mnuBracketRemoveLeft.Enabled = (line.OpenedBracketsCount > 0);
                 mnuBracketRemoveRight.Enabled = (line.ClosedBracketsCount > 0);
             }
             else

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using CommonUtils;
 using CommonUtils.Reporter;
-using selmcrmi.FilteringConfig;
+using selmcrmi.FiltersSettings;
 
 namespace EnterpriseMaintenance.Dialogs
 {
