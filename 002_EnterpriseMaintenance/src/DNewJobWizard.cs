@@ -51,7 +51,7 @@ namespace EnterpriseMaintenance
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.RadioButton rbRunNow;
-		private System.Windows.Forms.RadioButton rbSchedule;
+		internal System.Windows.Forms.RadioButton rbSchedule;
      private CommonUtils.Wizard.WizardPage wizardPageDecrypt;
      private CommonUtils.Wizard.WizardPage wizardPageEncrypt;
      private CommonUtils.Wizard.Header header6;

@@ -258,13 +258,13 @@ namespace EnterpriseMaintenance
         {
             ImportExportJob job = new ImportExportJob();
             
-            Wizard.ImportExportWizard wizEditor = new Wizard.ImportExportWizard();
+            DNewJobWizard wizEditor = new DNewJobWizard();
             // Run-now happens before scheduling. If another job process is running and the user
             // declines, the method returns before the schedule step, so the new job is neither run
             // nor stored.
             if (wizEditor.ShowDialog() == DialogResult.OK)
             {
-                job = wizEditor.GetImportExportJob();
+                job = wizEditor.GetNewJob();
                 if (wizEditor.RunJobNow)
                 {
                     // This only warns when a process with this name is already running. The user
@@ -282,7 +282,7 @@ namespace EnterpriseMaintenance
                     Audit.LogInfoDB(3, string.Format(Properties.Resources.AuditCreateAndRunJob, job.Id, GetJobTypeString(job.Type)));
                     AuditOperation.LogInfo("Database Operations: Create and Run ", job.Id + "-" + GetJobTypeString(job.Type));
                 }
-                if (wizEditor.ScheduleJob)
+                if (wizEditor.rbSchedule.Checked)
                 {
                     try
                     {
