@@ -165,7 +165,7 @@ namespace EnterpriseMaintenance.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to The connection to the database failed.
+        ///   Looks up a localized string similar to The connection to the database failed: {0}
         /// </summary>
         internal static string ConnectionFailed
         {
@@ -1108,7 +1108,7 @@ namespace EnterpriseMaintenance.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to The database could not be created.
+        ///   Looks up a localized string similar to The database {0} could not be created.
         /// </summary>
         internal static string SQLCreateDatabaseFailed
         {
@@ -1141,7 +1141,7 @@ namespace EnterpriseMaintenance.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to The database does not exist. Do you want to create it?
+        ///   Looks up a localized string similar to The database {0} does not exist. Do you want to create it?
         /// </summary>
         internal static string SQLDataBaseDoeNotExists
         {
