@@ -7,7 +7,6 @@ using EventBrowserUtils;
 using EventBrowserUtils.UI.Dialogs;
 using CommonUtils;
 using CommonUtils.PropertyPage;
-using EventBrowserUtils.Query;
 using selmcrmi.FiltersSettings;
 using System.Collections.Generic;
 using selmcrmi;

@@ -22,12 +22,3 @@ namespace EventBrowserUtils
         }
     }
 }
-
-// Namespaces the filter dialogs import; their members live elsewhere in this replacement.
-namespace EventBrowserUtils.UI
-{
-}
-
-namespace EventBrowserUtils.Query
-{
-}

@@ -1250,5 +1250,38 @@ namespace EnterpriseMaintenance.Properties
                 return ResourceManager.GetString("UserNameFieldEmpty", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Please enter a password.
+        /// </summary>
+        internal static string PasswordIsEmpty
+        {
+            get
+            {
+                return ResourceManager.GetString("PasswordIsEmpty", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to The password and its confirmation do not match.
+        /// </summary>
+        internal static string PasswordsDoNotMatch
+        {
+            get
+            {
+                return ResourceManager.GetString("PasswordsDoNotMatch", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Please enter a whole number of 1 or more for the period.
+        /// </summary>
+        internal static string InvalidPeriod
+        {
+            get
+            {
+                return ResourceManager.GetString("InvalidPeriod", resourceCulture);
+            }
+        }
     }
 }
