@@ -158,5 +158,93 @@ namespace Tests
             });
             Assert.Equal(new[] { "disk full | 1", "cron", "host1, host2", "Error", "Mail system" }, shown);
         }
+    
+        [Fact]
+        public void AdvancedConditionsAreAddedEditedRemovedAndLinked()
+        {
+            DataFilterControl page = FilterPage();
+            EditFilter(page, W3C, f =>
+            {
+                Condition(f, "btnAdd", "method", "GET");
+                Condition(f, "btnAdd", "status", "404");
+                Condition(f, "btnAdd", "client_ip", "10.0.0.1");
+                Select(f, 0);
+                Menu(f, "oRToolStripMenuItem");
+                Menu(f, "mnuBracketAddLeft");
+                Select(f, 1);
+                Condition(f, "btnEdit", "status", "500");
+                Menu(f, "mnuBracketAddRight");
+                Select(f, 2);
+                Ui.Press(f, "btnRemove");
+                Ui.Press(f, "btnOK");
+            });
+            Assert.Equal("(method = 'GET' OR status = '500')", Text(page.JobFilters[LogType.W3CEx].Filter.Lines));
+        }
+
+        [Theory]
+        [InlineData(1, 0, 0, 1, null)]
+        [InlineData(0, 1, 1, 0, "The brackets in the filter conditions do not match.")]
+        [InlineData(2, 0, 0, 1, "The brackets in the filter conditions do not match.")]
+        public void UnbalancedBracketsAreRefused(int open1, int close1, int open2, int close2, string message)
+        {
+            DataFilterControl page = FilterPage();
+            FilterLine first = new FilterLine { FieldName = "database", StringValue = "a", OpenedBracketsCount = open1, ClosedBracketsCount = close1 };
+            FilterLine second = new FilterLine { FieldName = "action", StringValue = "b", OpenedBracketsCount = open2, ClosedBracketsCount = close2 };
+            JobFilter sql = new JobFilter();
+            sql.Filter.Lines.AddRange(new[] { first, second });
+            page.JobFilters = new Dictionary<LogType, JobFilter> { { LogType.SQLServer, sql } };
+            string shown = null;
+            EditFilter(page, Sql, f =>
+            {
+                if (message != null)
+                    Ui.OnNextForm(m => { shown = Ui.Answer(m, "btnOK"); Ui.Press(f, "btnCancel"); });
+                Ui.Press(f, "btnOK");
+            });
+            Assert.Equal(message, shown);
+            Assert.Equal(2, page.JobFilters[LogType.SQLServer].Filter.Lines.Count);
+        }
+
+        [Theory]
+        [InlineData(Windows, typeof(DWindowsFilterProperties), LogType.WindowsEvents)]
+        [InlineData(W3C, typeof(DAdvancedFilterProperties), LogType.W3CEx)]
+        [InlineData(Syslog, typeof(DSyslogFilterProperties), LogType.Syslog)]
+        [InlineData(Snmp, typeof(DAdvancedFilterProperties), LogType.SnmpTrap)]
+        [InlineData(Sql, typeof(DAdvancedFilterProperties), LogType.SQLServer)]
+        [InlineData(Oracle, typeof(DAdvancedFilterProperties), LogType.OracleAudit)]
+        public void EachLogTypeOpensItsDialogAndCancelKeepsTheFilter(int item, Type dialog, LogType type)
+        {
+            DataFilterControl page = FilterPage();
+            JobFilter before = page.JobFilters[type];
+            Type opened = null;
+            EditFilter(page, item, f => { opened = f.GetType(); Ui.Press(f, "btnCancel"); });
+            Assert.Equal(dialog, opened);
+            Assert.Same(before, page.JobFilters[type]);
+        }
+
+        [Fact]
+        public void AdvancedFilteringDialogEditsTheLinesItIsGiven()
+        {
+            TestData.Reset();
+            List<FilterLine> given = new List<FilterLine> { new FilterLine { FieldName = "computer", StringValue = "PC1" }, new FilterLine { FieldName = "user_name", StringValue = "bob" } };
+            AdvancedFilteringDialog dialog = new AdvancedFilteringDialog();
+            dialog.FilterLines = given;
+            int listed = 0;
+            Ui.OnNextForm(f =>
+            {
+                ListView list = Ui.Find<ListView>(f, "lvConditions");
+                listed = list.Items.Count;
+                list.Items[0].Selected = true;
+                Condition(f, "btnEdit", "computer", "PC2");
+                list.Items[0].Selected = false;
+                list.Items[1].Selected = true;
+                Ui.Press(f, "btnRemove");
+                Condition(f, "btnAdd", "source", "disk");
+                Ui.Press(f, "buttonAdFilteringOk");
+            });
+            Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+            Assert.Equal(2, listed);
+            Assert.Same(given, dialog.FilterLines);
+            Assert.Equal("computer = 'PC2' source = 'disk'", Text(given));
+        }
     }
 }
