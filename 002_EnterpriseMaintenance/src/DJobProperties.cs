@@ -819,6 +819,7 @@ namespace EnterpriseMaintenance
                 if (!checkBoxExportAll.Checked)
                 {
                     Job.Period = GetDateRangePattern();
+                    SavePeriodFilter();
                     if (radioButtonOlderThan.Checked)
                     {
                         // When "older than" is checked, this supplies the amount and unit. The "in
@@ -898,6 +899,7 @@ namespace EnterpriseMaintenance
                 if (!checkBoxExportAll.Checked)
                 {
                     Job.Period = GetDateRangePattern();
+                    SavePeriodFilter();
                     if (radioButtonOlderThan.Checked)
                     {
                         Job.TimeAmount = Convert.ToInt32(maintenanceDateRangeOlderThan.PeriodRange);
@@ -999,6 +1001,7 @@ namespace EnterpriseMaintenance
                 if (!checkBoxExportAll.Checked)
                 {
                     Job.Period = GetDateRangePattern();
+                    SavePeriodFilter();
                     if (radioButtonOlderThan.Checked)
                     {
                         Job.TimeAmount = Convert.ToInt32(maintenanceDateRangeOlderThan.PeriodRange);
