@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
@@ -152,7 +151,7 @@ namespace Tests
         {
             string shown = null, tab = null;
             ImportExportJob job = Job(ImportExportJob.JobType.CommitDeletion);
-            ImportExportJob saved = Edit("", job, dlg => shown = OkRefused(dlg, out tab));
+            Edit("", job, dlg => shown = OkRefused(dlg, out tab));
             Assert.Equal(string.Format(WizardTests.Res("SourceDBIsEmpty"), "/srv/x", "store"), shown);
             Assert.Equal("tabPageCommitDeletion", tab);
         }

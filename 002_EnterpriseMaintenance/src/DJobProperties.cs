@@ -661,7 +661,7 @@ namespace EnterpriseMaintenance
 		/// </summary>
 		private void UpdatePages()
 		{
-			foreach (TabPage page in tabProperties.TabPages)
+			foreach (TabPage page in new System.Collections.ArrayList(tabProperties.TabPages))
 			{
 				tabProperties.TabPages.Remove(page);
 			}
