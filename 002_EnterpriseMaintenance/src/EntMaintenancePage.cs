@@ -44,8 +44,8 @@ namespace EnterpriseMaintenance
         public EntMaintenancePage()
         {
             InitializeComponent();
-            // The default view sorts ascending on column 3.
-            sortColumn = 3;
+            // The default view sorts ascending on column 4.
+            sortColumn = 4;
             sortAscending = true;
             menuJob.Renderer = new GfiAppFramework.UI.ToolStrips.ContextMenuStripRenderer();
             menuGeneral.Renderer = new GfiAppFramework.UI.ToolStrips.ContextMenuStripRenderer();
@@ -394,7 +394,7 @@ namespace EnterpriseMaintenance
                     // view is sorted by priority, that row is where job1 lands after the sort, so
                     // the moved job stays selected.
                     int idx = jobsList.IndexOf(job2);
-                    if ((idx != -1) && (sortColumn == 3))
+                    if ((idx != -1) && (sortColumn == 4))
                     {
                         lvJobs.SelectedIndices.Clear();
                         lvJobs.SelectedIndices.Add(idx);
@@ -728,12 +728,15 @@ namespace EnterpriseMaintenance
                     res = string.Compare(descriptionX, descriptionY);
                     break;
                 case 2:
+                    res = string.Compare(BuildDateRangeFilter(x), BuildDateRangeFilter(y));
+                    break;
+                case 3:
                     string filterX = BuildFilter(x);
                     string filterY = BuildFilter(y);
                     res = string.Compare(filterX, filterY);
                     break;
-                case 3:
-                    // In CompareJobs, sort column 3 compares by Priority, and 3 is the default set
+                case 4:
+                    // In CompareJobs, sort column 4 compares by Priority, and 4 is the default set
                     // in the constructor.
                     if (x.Priority == y.Priority)
                     {
@@ -748,7 +751,7 @@ namespace EnterpriseMaintenance
                         res = -1;
                     }
                     break;
-                case 4:
+                case 5:
                     // When ascending, enabled jobs sort before disabled ones.
                     if (x.Enabled == y.Enabled)
                     {
@@ -763,12 +766,12 @@ namespace EnterpriseMaintenance
                         res = 1;
                     }
                     break;
-                case 5:
+                case 6:
                     // Last run and last status are compared as their displayed strings. Dates
                     // therefore sort by text, and "N/A" sorts among them by its letters.
                     res = CompareJobsByLastRun(x, y);
                     break;
-                case 6:
+                case 7:
                     res = CompareJobsByLastStatus(x, y);
                     break;
                 default:
