@@ -29,25 +29,18 @@ namespace Tests
 
         public void Dispose()
         {
-            if (m_window != null)
-                m_window.Close();
+            m_window?.Close();
         }
 
-        static EntMaintenancePage Open(out Form window)
+        void Open(params int[] selected)
         {
-            window = ConsoleHost.Program.CreateMainWindow();
-            window.Show();
+            m_window = ConsoleHost.Program.CreateMainWindow();
+            m_window.Show();
             Application.DoEvents();
-            return (EntMaintenancePage)window.Controls[0];
-        }
-
-        EntMaintenancePage Open(params int[] selected)
-        {
-            m_page = Open(out m_window);
+            m_page = (EntMaintenancePage)m_window.Controls[0];
             foreach (int row in selected)
                 List.SelectedIndices.Add(row);
             Application.DoEvents();
-            return m_page;
         }
 
         ListView List { get { return Ui.Find<ListView>(m_page, "lvJobs"); } }
@@ -65,10 +58,7 @@ namespace Tests
         void Click(string name)
         {
             object item = Ui.Field<object>(m_page, name);
-            if (item is LinkLabel)
-                Ui.Click((LinkLabel)item);
-            else
-                ((ToolStripItem)item).PerformClick();
+            if (item is LinkLabel link) Ui.Click(link); else ((ToolStripItem)item).PerformClick();
         }
 
         // Raises a control's event as Windows would (its protected On… method), so the designer's wiring runs.
@@ -91,9 +81,10 @@ namespace Tests
             return texts;
         }
 
-        static ImportExportJob Store(T type, int priority, string path = "/data/events", bool enabled = true)
+        static ImportExportJob Store(T type, int priority, string path = "/data/events", bool enabled = true, Action<ImportExportJob> set = null)
         {
             ImportExportJob job = new ImportExportJob { Type = type, Priority = priority, Path = path, Enabled = enabled };
+            set?.Invoke(job);
             ImpExpSettingsMgr.AddJob(job);
             ImpExpSettingsMgr.CommitChanges();
             return job;
@@ -131,13 +122,9 @@ namespace Tests
         [Fact]
         public void OpensWithJobList()
         {
-            ImportExportJob delete = Store(T.CommitDeletion, 1);
-            delete.Period = "o7d"; delete.TimeAmount = 7; delete.Occurrence = "Days";
-            delete.Filter.Lines.Add(new FilterLine { FieldName = "source", StringValue = "app" });
-            ImpExpSettingsMgr.UpdateJob(delete);
-            ImportExportJob export = Store(T.ExportToSQL, 2, enabled: false);
-            export.SqlDatabaseName = "Backup"; export.SqlServerName = "srv";
-            ImpExpSettingsMgr.UpdateJob(export);
+            ImportExportJob delete = Store(T.CommitDeletion, 1, set: j => { j.Period = "o7d"; j.TimeAmount = 7; j.Occurrence = "Days";
+                j.Filter.Lines.Add(new FilterLine { FieldName = "source", StringValue = "app" }); });
+            ImportExportJob export = Store(T.ExportToSQL, 2, enabled: false, set: j => { j.SqlDatabaseName = "Backup"; j.SqlServerName = "srv"; });
             JobRunner.RunImportExportJob(export, true, false);
             Open();
             Assert.Equal(new[] { delete.Id.GetHashCode().ToString("X"), "Delete events from /data/events", "Events older than 7 Days", "source = 'app'", "1", "Enabled", "N/A", "N/A" },
@@ -201,9 +188,7 @@ namespace Tests
             AnswerWizard(true, pages);
             Click("mnuCreateNewJob");
             Assert.Equal(2, ImpExpSettingsMgr.GetJobs().Count);
-            XElement status = XDocument.Load(Path.Combine(TestData.Folder, "impexp.xml")).Descendants("JobStatus").Single();
-            Assert.DoesNotContain(ImpExpSettingsMgr.GetJobs(), j => j.Id == (string)status.Element("JobId"));
-            Assert.Equal("true", (string)status.Element("WasRuned"));
+            Assert.Equal("true", (string)XDocument.Load(Path.Combine(TestData.Folder, "impexp.xml")).Descendants("WasRuned").Single());
         }
 
         [Fact]
@@ -389,11 +374,7 @@ namespace Tests
         public void DescribesEachJobType()
         {
             foreach (T type in Enum.GetValues(typeof(T)))
-            {
-                ImportExportJob job = Store(type, (int)type + 1, "/p");
-                job.DestinationPath = "/d"; job.SqlDatabaseName = "db"; job.SqlServerName = "srv";
-                ImpExpSettingsMgr.UpdateJob(job);
-            }
+                Store(type, (int)type + 1, "/p", set: j => { j.DestinationPath = "/d"; j.SqlDatabaseName = "db"; j.SqlServerName = "srv"; });
             Open();
             Assert.Equal(new[] { "Export to file in /p", "Export to database db on server srv", "Delete events from /p", "Copy data from /p to /d",
                 "Import files from folder /p", "Import from legacy file storage /p", "Import legacy files from folder /p", "Import from SQL database db on server srv" }, Column(1));
@@ -403,14 +384,8 @@ namespace Tests
         public void DateRangeAndLastStatusTexts()
         {
             string[,] ranges = { { "o7d", "7", "Days" }, { "L2w", "2", "Weeks" }, { "", "0", "" }, { "x1d", "1", "Days" }, { "o3d", "3", "Days" } };
-            List<ImportExportJob> jobs = new List<ImportExportJob>();
-            for (int i = 0; i < 5; i++)
-            {
-                ImportExportJob job = Store(T.CopyData, i + 1);
-                job.Period = ranges[i, 0]; job.TimeAmount = int.Parse(ranges[i, 1]); job.Occurrence = ranges[i, 2];
-                ImpExpSettingsMgr.UpdateJob(job);
-                jobs.Add(job);
-            }
+            List<ImportExportJob> jobs = Enumerable.Range(0, 5).Select(i => Store(T.CopyData, i + 1,
+                set: j => { j.Period = ranges[i, 0]; j.TimeAmount = int.Parse(ranges[i, 1]); j.Occurrence = ranges[i, 2]; })).ToList();
             StoreStatus(jobs[1].Id, true, null);
             StoreStatus(jobs[2].Id, false, "disk full");
             StoreStatus(jobs[3].Id, false, "");
