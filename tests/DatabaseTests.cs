@@ -149,6 +149,7 @@ namespace Tests
             ListView list = Show<ListView>(dlg, "tabPageColumnsToExport", "ListViewColumns");
             Assert.Equal(new[] { "id", "time", "category", "computer", "event id", "log", "source", "user" },
                 list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Equal(System.Drawing.SystemColors.GrayText, list.Items[1].ForeColor);
             list.Items[0].Checked = false;
             list.Items[2].Checked = true;
             list.Items[2].Checked = false;
@@ -177,7 +178,6 @@ namespace Tests
             DJobProperties dlg = Open(job);
             string[] shown = AnswerEach("btnOK", "btnYes", "btnOK");
             Ui.Press(dlg, "btnOK");
-            WaitFor(() => shown[2] != null);
             Assert.StartsWith("The connection to the database failed: ", shown[0]);
             Assert.Equal("Could not connect to the SQL Server " + NoServer + ". Do you want to keep these settings anyway?", shown[1]);
             Assert.Equal("Select at least one column for the database table.", shown[2]);
@@ -187,8 +187,9 @@ namespace Tests
             Ui.Find<CheckBox>(dlg, "CheckBoxAllColumns").Checked = true;
             shown = AnswerEach("btnOK", "btnYes");
             Ui.Press(dlg, "btnOK");
-            WaitFor(() => shown[1] != null && !dlg.Visible);
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
             Assert.True(job.HasAllColumns);
+            dlg.Close();
         }
 
         [Fact]

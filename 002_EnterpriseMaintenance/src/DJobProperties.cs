@@ -1435,6 +1435,10 @@ namespace EnterpriseMaintenance
                 {
                     databaseSettingsScheduled.RunWorker(false, null, null);
                 }
+                else
+                {
+                    return false;
+                }
                 while (!databaseSettingsScheduled.IsWorkerTestConnectionEnded)
                 {
                     Application.DoEvents();

@@ -336,6 +336,10 @@ namespace EnterpriseMaintenance.Controls
 
         private void ListViewColumns_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
+            // Mono does not apply the NewValue set in ListViewColumns_ItemCheck, so a standard
+            // column that got unchecked is checked again here.
+            if (!e.Item.Checked && standardColumns.Contains(e.Item.Text))
+                e.Item.Checked = true;
             OnChange(sender, e);
         }
 
