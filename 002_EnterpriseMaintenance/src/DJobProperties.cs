@@ -1438,6 +1438,10 @@ namespace EnterpriseMaintenance
                 {
                     databaseSettingsScheduled.RunWorker(false, null, null);
                 }
+                else
+                {
+                    return false;
+                }
                 while (!databaseSettingsScheduled.IsWorkerTestConnectionEnded)
                 {
                     Application.DoEvents();
