@@ -901,15 +901,6 @@ namespace EnterpriseMaintenance
                 // Rows come from the cached jobDescriptions, whose indices match jobsList because
                 // both are rebuilt after every sort or reload.
                 e.Item = this.jobDescriptions[e.ItemIndex];
-                e.Item.Text = FormatJobId(jobsList[e.ItemIndex]);
-                e.Item.SubItems.Add(BuildJobDescription(jobsList[e.ItemIndex]));
-                e.Item.SubItems.Add(BuildDateRangeFilter(jobsList[e.ItemIndex]));
-                e.Item.SubItems.Add(BuildFilter(jobsList[e.ItemIndex]));
-                e.Item.SubItems.Add(jobsList[e.ItemIndex].Priority.ToString());
-                e.Item.SubItems.Add((jobsList[e.ItemIndex].Enabled) ? Properties.Resources.Enabled : Properties.Resources.Disabled);
-                e.Item.SubItems.Add(BuildLastRunJob(jobsList[e.ItemIndex]));
-                e.Item.SubItems.Add(BuildLastStatusJob(jobsList[e.ItemIndex]));
-                e.Item.ImageIndex = GetJobImageIndex(jobsList[e.ItemIndex]);
             }
             catch (Exception x)
             {
