@@ -271,6 +271,17 @@ namespace Tests
         {
             ImportExportJob job = Store(T.CopyData, 1);
             Open(0);
+            string runner = Path.Combine(TestData.Folder, "esmdlibm");
+            File.Copy("/bin/sleep", runner);
+            using (System.Diagnostics.Process process = System.Diagnostics.Process.Start(runner, "30"))
+            {
+                string question = null;
+                Ui.OnNextForm(f => question = Ui.Answer(f, "btnNo"));
+                Click("actRunJobNow");
+                process.Kill();
+                Assert.Equal(WizardTests.Res("QstRunMultipleJobs"), question);
+                Assert.False(MaintenanceSettingsMgr.HasStatus(job.Id));
+            }
             Click("actRunJobNow");
             Assert.True(MaintenanceSettingsMgr.HasStatus(job.Id));
             Assert.StartsWith("Failed: no job runner", Cell(0, 7));

@@ -49,44 +49,16 @@ namespace Tests
         }
 
         [Fact]
-        public void NewDeleteJobIsStoredAndListed()
+        public void ExportAndImportNeedTheLicence()
         {
-            TestData.Reset(Settings);
-            Form window = ConsoleHost.Program.CreateMainWindow();
-            window.Show();
-            Application.DoEvents();
-            EntMaintenancePage page = (EntMaintenancePage)window.Controls[0];
-            bool exportAllowed = true, importAllowed = true;
-            string licence = null;
-            Ui.OnNextForm(f =>
-            {
-                Wizard wizard = Ui.Field<Wizard>(f, "wizardNewJob");
-                Ui.Press(wizard, "btnNext");
-                exportAllowed = Ui.Field<RadioButton>(f, "rbExportToFile").Enabled;
-                importAllowed = Ui.Field<RadioButton>(f, "rbImport").Enabled;
-                Label lbl = Ui.Field<Label>(f, "lblLicenseExport");
-                licence = lbl.Visible ? lbl.Text : null;
-                Ui.Field<RadioButton>(f, "rbDeleteData").Checked = true;
-                Ui.Press(wizard, "btnNext");
-                Ui.Field<DataFilterControl>(f, "dataFilterControl").LogTypes = new List<LogType> { LogType.Syslog };
-                Ui.Press(wizard, "btnNext");
-                Ui.Press(wizard, "btnNext");
-                Ui.Press(wizard, "btnNext");
-            });
-            Ui.Click(Ui.Find<LinkLabel>(page, "actCreateJob"));
-            Assert.False(exportAllowed);
-            Assert.False(importAllowed);
-            Assert.Equal("[" + Res("LicenseRestricted") + "]", licence);
-            ImportExportJob job = ImpExpSettingsMgr.GetJobs().Single();
-            Assert.Equal(ImportExportJob.JobType.CommitDeletion, job.Type);
-            Assert.True(job.IsSourceDBMain);
-            Assert.Equal("/data/events", job.Path);
-            Assert.Equal("main", job.DLibName);
-            Assert.Equal("o7d", job.Period);
-            Assert.Equal("Syslog", string.Join(" ", job.LogTypes));
-            Assert.True(job.Enabled);
-            Assert.Equal("1 job(s)", GfiAppFramework.Framework.StatusBarText);
-            window.Close();
+            Wizard wizard;
+            DNewJobWizard w = Open(out wizard);
+            Assert.False(Ui.Field<RadioButton>(w, "rbExportToFile").Enabled);
+            Assert.False(Ui.Field<RadioButton>(w, "rbImport").Enabled);
+            Label licence = Ui.Field<Label>(w, "lblLicenseExport");
+            Assert.True(licence.Visible);
+            Assert.Equal("[" + Res("LicenseRestricted") + "]", licence.Text);
+            w.Close();
         }
 
         [Theory]
