@@ -156,13 +156,13 @@ namespace Tests
         }
 
         // Drives the wizard the page opens through the Delete-data route to its finish page.
-        static void AnswerWizard(bool runNow, List<string> pages)
+        static void AnswerWizard(string route, bool runNow, List<string> pages)
         {
             Ui.OnNextForm(f =>
             {
                 CommonUtils.Wizard.Wizard wizard = Ui.Field<CommonUtils.Wizard.Wizard>(f, "wizardNewJob");
                 wizard.btnNext.PerformClick();
-                Ui.Find<RadioButton>(f, "rbDeleteData").Checked = true;
+                Ui.Find<RadioButton>(f, route).Checked = true;
                 for (int i = 0; i < 3; i++)
                 {
                     wizard.btnNext.PerformClick();
@@ -179,14 +179,16 @@ namespace Tests
             Store(T.CopyData, 1, "/c");
             Open();
             List<string> pages = new List<string>();
-            AnswerWizard(false, pages);
+            AnswerWizard("rbDeleteData", false, pages);
             Click("actCreateJob");
             Assert.Equal(new[] { "wizardPageDelete", "wizardPageFilter", "wizardPageFinish" }, pages);
             Assert.Equal(new[] { "Delete events from /data/events", "Events older than 7 Days", "", "2", "Enabled" }, Enumerable.Range(1, 5).Select(c => Cell(1, c)));
             Assert.Equal("2 job(s)", Framework.StatusBarText);
 
-            AnswerWizard(true, pages);
+            pages.Clear();
+            AnswerWizard("rbExportToDatabase", true, pages);
             Click("mnuCreateNewJob");
+            Assert.Equal(new[] { "wizardPageExportToDatabase", "wizardPageFilter", "wizardPageFinish" }, pages);
             Assert.Equal(2, ImpExpSettingsMgr.GetJobs().Count);
             Assert.Equal("true", (string)XDocument.Load(Path.Combine(TestData.Folder, "impexp.xml")).Descendants("WasRuned").Single());
         }
