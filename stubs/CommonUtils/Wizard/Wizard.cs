@@ -27,7 +27,7 @@ namespace CommonUtils.Wizard
             btnCancel = new Button();
 
             m_buttonPanel.Dock = DockStyle.Bottom;
-            m_buttonPanel.Height = 48;
+            m_buttonPanel.Size = new Size(500, 48);
             InitButton(btnBack, "btnBack", "< &Back", 246);
             InitButton(btnNext, "btnNext", "&Next >", 327);
             InitButton(btnCancel, "btnCancel", "Cancel", 420);
