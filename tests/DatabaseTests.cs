@@ -72,27 +72,6 @@ namespace Tests
             }
         }
 
-        // Answers each message box in turn with the given button; returns their texts.
-        static string[] AnswerEach(params string[] buttons)
-        {
-            string[] texts = new string[buttons.Length];
-            HashSet<Form> answered = new HashSet<Form>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "MsgBox" && f.Visible && !answered.Contains(f));
-                if (box == null)
-                    return;
-                answered.Add(box);
-                if (answered.Count == buttons.Length)
-                    timer.Dispose();
-                texts[answered.Count - 1] = Ui.Answer(box, buttons[answered.Count - 1]);
-            };
-            timer.Start();
-            return texts;
-        }
-
         [Theory]
         [InlineData("", "", "", "", "Enter the name of the SQL Server.")]
         [InlineData(NoServer, " ", "", "", "Enter the name of the database.")]
@@ -105,7 +84,7 @@ namespace Tests
             settings.DataBaseName = database;
             settings.TableName = table;
             settings.UserName = user;
-            string[] shown = AnswerEach("btnOK");
+            string[] shown = Ui.AnswerEach("btnOK");
             Ui.Press(settings, "buttonTestConnection");
             Assert.Equal(message, shown[0]);
             Assert.False(settings.WasConnectionVerified);
@@ -117,7 +96,7 @@ namespace Tests
         public void OkWithEmptyServerIsRefusedAndKeepsTheDialogOpen()
         {
             DJobProperties dlg = Open(SqlJob(""));
-            string[] shown = AnswerEach("btnOK");
+            string[] shown = Ui.AnswerEach("btnOK");
             Ui.Press(dlg, "btnOK");
             Assert.Equal("Enter the name of the SQL Server.", shown[0]);
             Assert.True(dlg.Visible);
@@ -130,7 +109,7 @@ namespace Tests
             DJobProperties dlg = Open(SqlJob(NoServer));
             DatabaseSettings settings = Show<DatabaseSettings>(dlg, "tabPageSqlSettingsForExport", "databaseSettingsScheduled");
             Button test = Ui.Find<Button>(settings, "buttonTestConnection");
-            string[] shown = AnswerEach("btnOK");
+            string[] shown = Ui.AnswerEach("btnOK");
             test.PerformClick();
             Assert.False(dlg.Enabled);
             WaitFor(() => settings.IsWorkerTestConnectionEnded);
@@ -176,7 +155,7 @@ namespace Tests
         {
             ImportExportJob job = SqlJob(NoServer);
             DJobProperties dlg = Open(job);
-            string[] shown = AnswerEach("btnOK", "btnYes", "btnOK");
+            string[] shown = Ui.AnswerEach("btnOK", "btnYes", "btnOK");
             Ui.Press(dlg, "btnOK");
             Assert.StartsWith("The connection to the database failed: ", shown[0]);
             Assert.Equal("Could not connect to the SQL Server " + NoServer + ". Do you want to keep these settings anyway?", shown[1]);
@@ -185,7 +164,7 @@ namespace Tests
             Assert.True(dlg.Visible);
 
             Ui.Find<CheckBox>(dlg, "CheckBoxAllColumns").Checked = true;
-            shown = AnswerEach("btnOK", "btnYes");
+            shown = Ui.AnswerEach("btnOK", "btnYes");
             Ui.Press(dlg, "btnOK");
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
             Assert.True(job.HasAllColumns);
@@ -197,7 +176,7 @@ namespace Tests
         {
             DJobProperties dlg = Open(SqlJob(NoServer, "id"));
             Button update = Show<Button>(dlg, "tabPageColumnsToExport", "ButtonUpdateTable");
-            string[] shown = AnswerEach("btnOK");
+            string[] shown = Ui.AnswerEach("btnOK");
             update.PerformClick();
             Assert.False(update.Enabled);
             WaitFor(() => update.Enabled);
@@ -211,7 +190,7 @@ namespace Tests
         {
             TestData.Reset();
             DRestartService dlg = new DRestartService();
-            string[] shown = AnswerEach("btnOK");
+            string[] shown = Ui.AnswerEach("btnOK");
             dlg.ShowDialog();
             Assert.Equal("The service could not be restarted.", shown[0]);
             Assert.False(dlg.Visible);

@@ -67,20 +67,6 @@ namespace Tests
             control.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { e });
         }
 
-        // Answers the next message boxes in turn (Yes where asked, else OK) and collects their texts.
-        static List<string> AnswerBoxes(int count, List<string> texts = null)
-        {
-            texts = texts ?? new List<string>();
-            Ui.OnNextForm(f =>
-            {
-                bool question = f.Controls.Find("btnYes", true).Length > 0;
-                if (count > 1)
-                    AnswerBoxes(count - 1, texts);
-                texts.Add(Ui.Answer(f, question ? "btnYes" : "btnOK"));
-            });
-            return texts;
-        }
-
         static ImportExportJob Store(T type, int priority, string path = "/data/events", bool enabled = true, Action<ImportExportJob> set = null)
         {
             ImportExportJob job = new ImportExportJob { Type = type, Priority = priority, Path = path, Enabled = enabled };
@@ -198,7 +184,7 @@ namespace Tests
         {
             Store(T.ImportFromFolder, 1, "/import");
             Open(0);
-            List<string> texts = AnswerBoxes(3);
+            string[] texts = Ui.AnswerEach("btnOK", "btnOK", "btnOK");
             Click("actEditJob");
             Raise(List, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
             Raise(List, "OnKeyDown", new KeyEventArgs(Keys.Enter));
@@ -228,7 +214,7 @@ namespace Tests
             Store(T.CopyData, 3, "/c");
             Store(T.CopyData, 4, "/d");
             Open(0, 2);
-            List<string> texts = AnswerBoxes(1);
+            string[] texts = Ui.AnswerEach("btnYes");
             Raise(List, "OnKeyDown", new KeyEventArgs(Keys.Delete));
             Assert.Equal(new[] { "Are you sure you want to delete the selected jobs?" }, texts);
             Assert.Equal(new[] { "/b", "/d" }, ImpExpSettingsMgr.GetJobs().Select(j => j.Path).OrderBy(p => p));
@@ -365,19 +351,19 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(3, "mnuJobDelete", 2)]
-        [InlineData(5, "mnuCreateNewJob", 1)]
-        [InlineData(6, "mnuIncreasePriority", 1)]
-        [InlineData(1, "mnuJobEnable", 1)]
-        [InlineData(4, "actRunJobNow", 1)]
-        public void RightsBitsRefuseActions(int rights, string action, int boxes)
+        [InlineData(3, "mnuJobDelete", "btnYes btnOK")]
+        [InlineData(5, "mnuCreateNewJob", "btnOK")]
+        [InlineData(6, "mnuIncreasePriority", "btnOK")]
+        [InlineData(1, "mnuJobEnable", "btnOK")]
+        [InlineData(4, "actRunJobNow", "btnOK")]
+        public void RightsBitsRefuseActions(int rights, string action, string answers)
         {
             TestData.Reset(string.Format(Settings, rights));
             Store(T.CopyData, 1, "/a");
             Store(T.CopyData, 2, "/b");
             string before = File.ReadAllText(Path.Combine(TestData.Folder, "impexp.xml"));
             Open(1);
-            List<string> texts = AnswerBoxes(boxes);
+            string[] texts = Ui.AnswerEach(answers.Split(' '));
             Click(action);
             Assert.Equal("You do not have the rights to do this.", texts.Last());
             Assert.Equal(before, File.ReadAllText(Path.Combine(TestData.Folder, "impexp.xml")));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -37,6 +38,27 @@ namespace Tests
             string text = Find<Control>(msgBox, "lblText").Text;
             Press(msgBox, button);
             return text;
+        }
+
+        // Answers each message box in turn with the given button; returns their texts.
+        public static string[] AnswerEach(params string[] buttons)
+        {
+            string[] texts = new string[buttons.Length];
+            HashSet<Form> answered = new HashSet<Form>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "MsgBox" && f.Visible && !answered.Contains(f));
+                if (box == null)
+                    return;
+                answered.Add(box);
+                if (answered.Count == buttons.Length)
+                    timer.Dispose();
+                texts[answered.Count - 1] = Ui.Answer(box, buttons[answered.Count - 1]);
+            };
+            timer.Start();
+            return texts;
         }
 
         public static void Press(Control root, string button)
