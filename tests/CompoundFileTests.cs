@@ -78,11 +78,28 @@ namespace Tests
         }
 
         [Fact]
-        public void FileWithoutSignatureIsVersionOne()
+        public void BlockWrittenThroughItsStreamKeepsItsLength()
+        {
+            CFDataBlock block = new CFDataBlock();
+            block.GetReadWriteStream().Write(Encoding.UTF8.GetBytes("fourteen bytes"), 0, 14);
+            block.ReleaseStream();
+            string file = TestData.NewFile("stream.exp");
+            ICompoundFile cf = CFUtils.OpenFile(file, CFUtils.CFAccessMode.Write, null);
+            cf.AddDataBlock(block, new CFDataBlockInfo { Name = "s" });
+            Assert.True(cf.WriteAndCloseFile());
+
+            Assert.Equal("fourteen bytes", Encoding.UTF8.GetString(CFUtils.OpenFile(file, CFUtils.CFAccessMode.Read, null).ReadDataBlock(0).Data));
+        }
+
+        [Theory]
+        [InlineData(100)]
+        [InlineData(0)]
+        public void FileThatIsNoExportFileIsNotOpened(int length)
         {
             string file = TestData.NewFile("plain.txt");
-            File.WriteAllText(file, new string('a', 100));
+            File.WriteAllText(file, new string('a', length));
             Assert.Equal(1, CFUtils.GetFileVersion(file));
+            Assert.False(CFUtils.OpenFile(file, CFUtils.CFAccessMode.Read, null).IsOpened);
         }
 
         [Fact]

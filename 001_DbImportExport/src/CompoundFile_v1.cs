@@ -146,7 +146,7 @@ namespace DbImportExport
                 {
                     m_gzStream = new GZipStream(m_stream, cMode);
                 }
-                m_isOpened = true;
+                m_isOpened = m_mode != CFUtils.CFAccessMode.Read || m_isOpened;
             }
             catch (System.Exception e)
             {

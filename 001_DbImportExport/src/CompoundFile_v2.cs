@@ -143,7 +143,7 @@ namespace DbImportExport
                 {
                     m_workStream = m_stream;
                 }
-                m_isOpened = true;
+                m_isOpened = m_mode != CFUtils.CFAccessMode.Read || m_isOpened;
             }
             catch (System.Exception e)
             {
