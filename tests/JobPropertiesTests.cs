@@ -97,6 +97,47 @@ namespace Tests
         }
 
         [Theory]
+        [InlineData(ImportExportJob.JobType.ImportFromSQL)]
+        [InlineData(ImportExportJob.JobType.ImportFromLegacyFS)]
+        [InlineData(ImportExportJob.JobType.ImportFromFolderPlus)]
+        public void EditsOfTheImportTypesAreStored(ImportExportJob.JobType type)
+        {
+            ImportExportJob job = Job(type);
+            job.Filter.Lines.Add(new FilterLine { FieldName = "source", FieldOperator = FieldOperator.Equal, StringValue = "app" });
+            string storage = Storage("arch", "pw");
+            ImportExportJob saved = Edit("", job, dlg =>
+            {
+                Ui.Field<TextBox>(dlg, "edImportFolder").Text = "/srv/new";
+                Ui.Field<DecryptDataControl>(dlg, "decryptDataControl").Password = "pw";
+                Ui.Field<TextBox>(dlg, "textBoxPathToDLib").Text = storage;
+                Ui.Field<ComboBox>(dlg, "cbServer").Text = "srv2";
+                Ui.Field<TextBox>(dlg, "edDatabase").Text = "events2027";
+                Ui.Field<RadioButton>(dlg, "rbSQL").Checked = true;
+                Ui.Field<TextBox>(dlg, "edUser").Text = "sa";
+                Ui.Field<TextBox>(dlg, "edPassword").Text = "pw";
+                Ui.Field<CommonUtils.Reporter.QueryRestrictionsEditor>(dlg, "queryRestrictionsEditor").ConditionsList.Clear();
+                Ui.Press(dlg, "btnOK");
+            });
+            Assert.Empty(saved.Filter.Lines);
+            if (type == ImportExportJob.JobType.ImportFromSQL)
+                Assert.Equal("srv2 events2027 SqlAuthentication sa pw", string.Join(" ", saved.SqlServerName, saved.SqlDatabaseName, saved.DBAuthenticationType, saved.SqlUserName, saved.SqlPassword));
+            else if (type == ImportExportJob.JobType.ImportFromLegacyFS)
+                Assert.Equal(storage + " arch", saved.Path + " " + saved.DLibName);
+            else
+                Assert.Equal("/srv/new pw True", string.Join(" ", saved.Path, saved.Password, saved.Decrypt));
+        }
+
+        static void SetPeriod(DJobProperties dlg, string radio, string range, string amount, string unit)
+        {
+            Ui.Field<CheckBox>(dlg, "checkBoxExportAll").Checked = false;
+            Ui.Field<RadioButton>(dlg, radio).Checked = true;
+            MaintenanceDateRange dates = Ui.Field<MaintenanceDateRange>(dlg, range);
+            dates.PeriodRange = amount;
+            dates.OccurrenceRange = unit;
+            Ui.Press(dlg, "btnOK");
+        }
+
+        [Theory]
         [InlineData("radioButtonOlderThan", "maintenanceDateRangeOlderThan", "7", "Days", "o7d", FieldOperator.Less_Than)]
         [InlineData("radioButtonInTheLast", "maintenanceDateRangeInTheLast", "2", "Weeks", "l2w", FieldOperator.Greater_Than)]
         public void SaveWritesThePeriodAndItsFilterLine(string radio, string range, string amount, string unit, string pattern, FieldOperator op)
@@ -104,15 +145,7 @@ namespace Tests
             ImportExportJob job = Job(ImportExportJob.JobType.ExportToFolder);
             job.Path = "C:\\out\\";
             job.Filter.Lines.Add(new FilterLine { FieldName = "source", FieldOperator = FieldOperator.Equal, StringValue = "app" });
-            ImportExportJob saved = Edit("", job, dlg =>
-            {
-                Ui.Field<CheckBox>(dlg, "checkBoxExportAll").Checked = false;
-                Ui.Field<RadioButton>(dlg, radio).Checked = true;
-                MaintenanceDateRange dates = Ui.Field<MaintenanceDateRange>(dlg, range);
-                dates.PeriodRange = amount;
-                dates.OccurrenceRange = unit;
-                Ui.Press(dlg, "btnOK");
-            });
+            ImportExportJob saved = Edit("", job, dlg => SetPeriod(dlg, radio, range, amount, unit));
             Assert.Equal("C:\\out", saved.Path);
             Assert.Equal(pattern, saved.Period);
             Assert.Equal(int.Parse(amount), saved.TimeAmount);
@@ -121,6 +154,20 @@ namespace Tests
             Assert.Equal("date", period.FieldName);
             Assert.Equal(op, period.FieldOperator);
             Assert.Equal(new[] { "source", "date" }, saved.Filter.Lines.Select(l => l.FieldName));
+        }
+
+        [Fact]
+        public void SavingAgainKeepsOneDateConditionOfTheLastPeriod()
+        {
+            ImportExportJob job = Job(ImportExportJob.JobType.ExportToFolder);
+            job.Filter.Lines.Add(new FilterLine { FieldName = "source", FieldOperator = FieldOperator.Equal, StringValue = "app" });
+            job = Edit("", job, dlg => SetPeriod(dlg, "radioButtonInTheLast", "maintenanceDateRangeInTheLast", "3", "Weeks"));
+            job = Edit("", job, dlg => SetPeriod(dlg, "radioButtonInTheLast", "maintenanceDateRangeInTheLast", "3", "Weeks"));
+            Assert.Equal(new[] { "source", "date" }, job.Filter.Lines.Select(l => l.FieldName));
+            job = Edit("", job, dlg => SetPeriod(dlg, "radioButtonOlderThan", "maintenanceDateRangeOlderThan", "10", "Days"));
+            Assert.Equal(new[] { "source", "date" }, job.Filter.Lines.Select(l => l.FieldName));
+            Assert.Equal(FieldOperator.Less_Than, job.Filter.Lines[1].FieldOperator);
+            Assert.Equal(DateTime.Now.AddDays(-10).ToString(selmcrmi.FormatUtils.DateFormatShort), job.Filter.Lines[1].StringValue);
         }
 
         [Fact]

@@ -580,6 +580,7 @@ namespace EnterpriseMaintenance
         /// </summary>
         private void LoadPeriodFilterPage()
         {
+            m_periodFilterLines = Filter.CloneLines(Job.PeriodFilter.Lines);
             if (!string.IsNullOrEmpty(Job.Period))
             {
                 // Only the first character of Job.Period is read, with 'o' meaning older than and
@@ -767,7 +768,7 @@ namespace EnterpriseMaintenance
                     }
                 }
             }
-			if (Job.Type == ImportExportJob.JobType.ImportFromFolder)
+			if (Job.Type == ImportExportJob.JobType.ImportFromFolder || Job.Type == ImportExportJob.JobType.ImportFromFolderPlus)
 			{
 				Job.Password = decryptDataControl.Password;
 				// Decryption is enabled exactly when a password was entered. An empty password
@@ -777,6 +778,23 @@ namespace EnterpriseMaintenance
 				Job.Filter.Lines.Clear();
 				Job.Filter.Lines.AddRange(queryRestrictionsEditor.ConditionsList);
 
+			}
+			if (Job.Type == ImportExportJob.JobType.ImportFromLegacyFS)
+			{
+				Job.Path = textBoxPathToDLib.Text;
+				Job.DLibName = comboBoxDlibName.Text;
+				Job.Filter.Lines.Clear();
+				Job.Filter.Lines.AddRange(queryRestrictionsEditor.ConditionsList);
+			}
+			if (Job.Type == ImportExportJob.JobType.ImportFromSQL)
+			{
+				Job.SqlServerName = cbServer.Text;
+				Job.SqlDatabaseName = edDatabase.Text;
+				Job.DBAuthenticationType = rbSQL.Checked ? ImportExportJob.AuthenticationType.SqlAuthentication : ImportExportJob.AuthenticationType.WindowsAuthentication;
+				Job.SqlUserName = edUser.Text;
+				Job.SqlPassword = edPassword.Text;
+				Job.Filter.Lines.Clear();
+				Job.Filter.Lines.AddRange(queryRestrictionsEditor.ConditionsList);
 			}
 			if (Job.Type == ImportExportJob.JobType.ExportToFolder)
 			{
