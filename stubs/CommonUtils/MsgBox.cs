@@ -49,14 +49,14 @@ namespace CommonUtils
                 Label label = new Label();
                 label.Name = "lblText";
                 label.Text = text;
-                label.MaximumSize = new Size(380, 0);
-                label.AutoSize = true;
-                label.Location = new Point(left, 14);
+                // Measured wrapped at 380 pixels: Mono measures an auto-sized label as one line.
+                Size textSize = TextRenderer.MeasureText(text, label.Font, new Size(380, 0), TextFormatFlags.WordBreak);
+                label.SetBounds(left, 14, textSize.Width + 4, textSize.Height + 4);
                 Controls.Add(label);
 
                 DialogResult[] answers = Answers(buttons);
-                int width = System.Math.Max(left + label.PreferredSize.Width + 16, answers.Length * 81 + 24);
-                int top = System.Math.Max(label.PreferredSize.Height, 32) + 28;
+                int width = System.Math.Max(left + label.Width + 16, answers.Length * 81 + 24);
+                int top = System.Math.Max(label.Height, 32) + 28;
                 ClientSize = new Size(width, top + 35);
                 int x = width - answers.Length * 81 - 4;
                 foreach (DialogResult answer in answers)

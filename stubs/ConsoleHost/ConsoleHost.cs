@@ -16,6 +16,12 @@ namespace ConsoleHost
         static void Main()
         {
             Application.EnableVisualStyles();
+            // As a WinForms program on Windows does: an exception in a UI event is shown, and the console goes on.
+            Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e)
+            {
+                using (ThreadExceptionDialog dialog = new ThreadExceptionDialog(e.Exception))
+                    dialog.ShowDialog();
+            };
             Application.Run(CreateMainWindow());
         }
 

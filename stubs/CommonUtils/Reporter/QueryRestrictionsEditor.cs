@@ -99,11 +99,13 @@ namespace CommonUtils.Reporter
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            int buttonsTop = ClientSize.Height - 25;
-            m_lvConditions.SetBounds(0, 0, ClientSize.Width, Math.Max(0, buttonsTop - 6));
-            m_btnRemove.SetBounds(ClientSize.Width - 75, buttonsTop, 75, 23);
-            m_btnEdit.SetBounds(ClientSize.Width - 156, buttonsTop, 75, 23);
-            m_btnAdd.SetBounds(ClientSize.Width - 237, buttonsTop, 75, 23);
+            // The buttons stand in a column at the top right, beside the list, so that the hosts'
+            // own buttons below or beside the editor's lower edge never cover them.
+            int buttonsLeft = ClientSize.Width - 75;
+            m_lvConditions.SetBounds(0, 0, Math.Max(0, buttonsLeft - 6), ClientSize.Height);
+            m_btnAdd.SetBounds(buttonsLeft, 0, 75, 23);
+            m_btnEdit.SetBounds(buttonsLeft, 29, 75, 23);
+            m_btnRemove.SetBounds(buttonsLeft, 58, 75, 23);
         }
 
         private void AddCondition()
