@@ -91,6 +91,17 @@ namespace Tests
             Assert.Equal("fourteen bytes", Encoding.UTF8.GetString(CFUtils.OpenFile(file, CFUtils.CFAccessMode.Read, null).ReadDataBlock(0).Data));
         }
 
+        [Fact]
+        public void FooterThatCannotBeWrittenFailsTheExport()
+        {
+            string folder = Path.Combine(TestData.Folder, Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            ICompoundFile cf = CFUtils.OpenFile(Path.Combine(folder, "export.exp"), CFUtils.CFAccessMode.Write, null);
+            cf.AddDataBlock(new CFDataBlock { Data = Encoding.UTF8.GetBytes("data") }, new CFDataBlockInfo { Name = "a" });
+            Directory.Delete(folder, true);
+            Assert.False(cf.WriteAndCloseFile());
+        }
+
         [Theory]
         [InlineData(100)]
         [InlineData(0)]

@@ -18,6 +18,12 @@ namespace Tests
         // A loopback port where nothing listens: the connection is refused at once.
         const string NoServer = "127.0.0.1,1";
 
+        // As under a debugger on Windows, a control touched from a worker thread throws.
+        public DatabaseTests()
+        {
+            Control.CheckForIllegalCrossThreadCalls = true;
+        }
+
         // Opens the job's properties as the page does after its licence check.
         static DJobProperties Open(ImportExportJob job)
         {
@@ -164,10 +170,12 @@ namespace Tests
             Assert.True(dlg.Visible);
 
             Ui.Find<CheckBox>(dlg, "CheckBoxAllColumns").Checked = true;
+            Ui.Find<CheckBox>(dlg, "checkBoxMarkAsDeleted").Checked = true;
             shown = Ui.AnswerEach("btnOK", "btnYes");
             Ui.Press(dlg, "btnOK");
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
             Assert.True(job.HasAllColumns);
+            Assert.True(job.HasMarkAsDeletedEnabled);
             dlg.Close();
         }
 

@@ -15,13 +15,13 @@ namespace Tests
     public class JobPropertiesTests
     {
         const string Rights = "<UserRights><Right Name=\"Options.DatabaseOperations\" Value=\"7\"/></UserRights>"
-            + "<DbConnections><MainFileStorage Path=\"/nowhere/events\" DbName=\"main\"/></DbConnections>";
+            + "<DbConnections><MainFileStorage Path=\"{0}\" DbName=\"{1}\"/></DbConnections>";
 
         // Stores the job, then opens its properties as the page's OpenJobProperties does after its licence
         // check; act works the shown dialog and closes it. Returns the job as stored afterwards.
-        static ImportExportJob Edit(string encryption, ImportExportJob job, Action<DJobProperties> act)
+        static ImportExportJob Edit(string encryption, ImportExportJob job, Action<DJobProperties> act, string mainPath = "/nowhere/events", string mainName = "main")
         {
-            TestData.Reset("<Settings>" + Rights + encryption + "</Settings>");
+            TestData.Reset("<Settings>" + string.Format(Rights, mainPath, mainName) + encryption + "</Settings>");
             ImpExpSettingsMgr.AddJob(job);
             ImpExpSettingsMgr.CommitChanges();
             Form window = ConsoleHost.Program.CreateMainWindow();
@@ -204,12 +204,14 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("wrong", true)]
-        [InlineData("right", false)]
-        public void StoragePasswordIsCheckedAgainstTheStorage(string password, bool refused)
+        [InlineData(ImportExportJob.JobType.CopyData, "wrong", "tabPageEncryptDecrypt")]
+        [InlineData(ImportExportJob.JobType.CopyData, "right", null)]
+        [InlineData(ImportExportJob.JobType.CommitDeletion, "wrong", "tabPageDecrypt")]
+        public void StoragePasswordIsCheckedAgainstTheStorage(ImportExportJob.JobType type, string password, string refusedOn)
         {
             string shown = null, tab = null;
-            ImportExportJob job = Job(ImportExportJob.JobType.CopyData);
+            bool refused = refusedOn != null;
+            ImportExportJob job = Job(type);
             job.DLibName = "arch";
             job.Password = password;
             job.Path = Storage("arch", "right");
@@ -223,7 +225,7 @@ namespace Tests
             if (refused)
             {
                 Assert.Equal(string.Format(WizardTests.Res("SourceDecryptPasswordIsInvalid"), "arch"), shown);
-                Assert.Equal("tabPageEncryptDecrypt", tab);
+                Assert.Equal(refusedOn, tab);
             }
             else
             {
@@ -231,6 +233,20 @@ namespace Tests
                 Assert.Equal("right", saved.Password);
                 Assert.False(saved.IsSourceDBMain);
             }
+        }
+
+        [Fact]
+        public void ExportPasswordIsCheckedAgainstTheMainStorage()
+        {
+            string shown = null;
+            ImportExportJob saved = Edit("", Job(ImportExportJob.JobType.ExportToFolder), dlg =>
+            {
+                Ui.Field<DecryptDataControl>(dlg, "decryptDataControl1").Password = "wrong";
+                Ui.OnNextForm(m => shown = Ui.Answer(m, "btnOK"));
+                Ui.Press(dlg, "btnOK");
+            }, Storage("arch", "right"), "arch");
+            Assert.Equal(string.Format(WizardTests.Res("SourceDecryptPasswordIsInvalid"), "arch"), shown);
+            Assert.NotEqual("wrong", saved.Password);
         }
 
         [Theory]
@@ -245,7 +261,7 @@ namespace Tests
             job.AnonPassword1 = password;
             job.AnonPassword2 = "p2";
             Edit("<Encryption AnonymizeData=\"true\" Password1=\"p1\" Password2=\"p2\"/>", job, dlg => shown = OkRefused(dlg, out tab));
-            Assert.Equal(string.Format(WizardTests.Res(message), ""), shown);
+            Assert.Equal(string.Format(WizardTests.Res(message), "main"), shown);
             Assert.Equal("tabPageAnon", tab);
         }
     }

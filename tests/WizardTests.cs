@@ -139,7 +139,7 @@ namespace Tests
             Assert.Equal("o3d", job.Period);
             Assert.Equal(3, job.TimeAmount);
             Assert.Equal("Days", job.Occurrence);
-            Assert.Equal("WindowsEvents W3CEx SnmpTrap", string.Join(" ", job.LogTypes));
+            Assert.Equal("WindowsEvents W3CEx Syslog SnmpTrap", string.Join(" ", job.LogTypes));
             w.Close();
         }
     }

@@ -54,7 +54,7 @@ namespace DbImportExport
         {
             try
             {
-                using (FileStream stream = new FileStream(fileName, FileMode.OpenOrCreate))
+                using (FileStream stream = new FileStream(fileName, FileMode.Create))
                 {
                     //write signature
                     stream.Write(SIGNATURE, 0, SIGNATURE_LEN);

@@ -80,7 +80,8 @@ namespace DbImportExport
             CFDataBlockInfo blockInfo = m_footer.BlocksInfos[blockIndex];
             CFDataBlock block = new CFDataBlock();
             block.Data = new byte[blockInfo.Length];
-            m_gzStream.Read(block.Data, 0, (int)blockInfo.Length);
+            for (int read = 0, count = 1; read < block.Data.Length && count > 0; read += count)
+                count = m_gzStream.Read(block.Data, read, block.Data.Length - read);
             return block;
         }
         public void AddDataBlock(CFDataBlock block, CFDataBlockInfo blockInfo)
@@ -116,7 +117,7 @@ namespace DbImportExport
             }
             else
             {
-                fileMode = FileMode.OpenOrCreate;
+                fileMode = FileMode.Create;
                 fileAcces = FileAccess.Write;
                 cMode = CompressionMode.Compress;
 
@@ -151,7 +152,10 @@ namespace DbImportExport
             catch (System.Exception e)
             {
                 LANDETROLog.LogError("Unexpected exception: {0}", e.Message);
+                if (null != m_stream)
+                    m_stream.Close();
                 m_stream = null;
+                m_isOpened = false;
             }
         }
         private bool readFooter()
@@ -169,11 +173,14 @@ namespace DbImportExport
                     LANDETROLog.LogInfo("Size readed, reading data");
                     //footer data
                     long len = BitConverter.ToInt32(size, 0);
+                    if (len < 0 || len > m_stream.Length - 4)
+                        throw new InvalidDataException("Invalid footer length " + len);
                     byte[] data = new byte[len];
                     m_stream.Seek(-(len + 4), SeekOrigin.End);
                     m_stream.Read(data, 0, data.Length);
                     LANDETROLog.LogInfo("Data reader, parsing");
                     BinaryFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new CompoundFileFooterBinder();
                     MemoryStream dataStream = new MemoryStream(data);
 
                     m_footer = (CompoundFileFooter)formatter.Deserialize(dataStream);
@@ -209,6 +216,7 @@ namespace DbImportExport
             catch (System.Exception e)
             {
                 LANDETROLog.LogError("Unexpected exception: {0}", e.Message);
+                throw;
             }
         }
         private CryptoStream createCryptoStream(FileStream stream)
@@ -257,6 +265,7 @@ namespace DbImportExport
             catch (System.Exception e)
             {
                 LANDETROLog.LogError("Unexpected exception: {0}", e.Message);
+                throw;
             }
             return cstream;
         }

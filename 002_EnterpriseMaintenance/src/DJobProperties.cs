@@ -24,8 +24,8 @@ namespace EnterpriseMaintenance
         /// </summary>
         private List<FilterLine> m_periodFilterLines = new List<FilterLine>();
         /// <summary>
-        /// Source and destination database names and paths, set by LoadEncryptDecryptPage. Used in
-        /// password checks and in messages.
+        /// Source and destination database names and paths, set by LoadEncryptDecryptPage and, for
+        /// a deletion's source, by LoadDecryptPage. Used in password checks and in messages.
         /// </summary>
         string m_sourceDBName = string.Empty;
         string m_sourceDBPath = string.Empty;
@@ -345,6 +345,8 @@ namespace EnterpriseMaintenance
                 if (selectDLibDatabaseControlDeletion.IsMainDatabaseChecked)
                 {
                     DbConnInfo dcInfo = DbConnsMgr.MainFileStorage;
+                    m_sourceDBName = dcInfo.DbName;
+                    m_sourceDBPath = dcInfo.Path;
                     if (DBUtils.IsDbEncrypted(dcInfo.Path, dcInfo.DbName))
                     {
                         decryptDataControl.IsChkEncryptDataChecked = true;
@@ -358,6 +360,8 @@ namespace EnterpriseMaintenance
                 }
                 else
                 {
+                    m_sourceDBName = selectDLibDatabaseControlDeletion.DatabaseName;
+                    m_sourceDBPath = selectDLibDatabaseControlDeletion.FolderPath;
                     if (DBUtils.IsDbEncrypted(selectDLibDatabaseControlDeletion.FolderPath, selectDLibDatabaseControlDeletion.DatabaseName))
                     {
                         decryptDataControl.IsChkEncryptDataChecked = true;
@@ -499,6 +503,8 @@ namespace EnterpriseMaintenance
                 }
                 else if (Job.Type == ImportExportJob.JobType.ExportToFolder)
                 {
+                    m_sourceDBName = m_dbConnInfo.DbName;
+                    m_sourceDBPath = m_dbConnInfo.Path;
                     if (DBUtils.IsDbEncrypted(m_dbConnInfo.Path, m_dbConnInfo.DbName))
                     {
                         decryptDataControl1.DecryptDescriptionText = string.Format(Properties.Resources.SourceDataIsEncrypted, m_dbConnInfo.DbName);
@@ -896,6 +902,7 @@ namespace EnterpriseMaintenance
                 Job.SqlTableColumns = databaseColumnsScheduled.GetAllCheckedColumns;
                 Job.HasAllColumns = databaseColumnsScheduled.IsExportAllColumnsChecked;
                 Job.HasDescriptions = databaseColumnsScheduled.IsExportDecriptionsChecked;
+                Job.HasMarkAsDeletedEnabled = checkBoxMarkAsDeleted.Checked;
 
                 // With global anonymization on, an ExportToSQL job always de-anonymizes, whatever
                 // the checkbox was. The passwords are copied only when the checkbox is checked.
@@ -1089,11 +1096,11 @@ namespace EnterpriseMaintenance
                     Job.IsSourceDBMain = false;
                 }
             }
-            // Trailing backslashes are stripped. For example, @"C:\Logs\\" becomes @"C:\Logs", and
-            // a drive root @"D:\" becomes "D:".
+            // Trailing backslashes are stripped. For example, @"C:\Logs\\" becomes @"C:\Logs"; a
+            // drive root @"D:\" keeps its backslash.
             if (!string.IsNullOrEmpty(Job.Path))
             {
-                while (Job.Path.EndsWith("\\"))
+                while (Job.Path.EndsWith("\\") && !Job.Path.EndsWith(":\\"))
                 {
                     Job.Path = Job.Path.Remove(Job.Path.Length - 1);
                 }

@@ -82,7 +82,7 @@ namespace EnterpriseMaintenance
          types.Add( selmcrmi.DbStructure.LogType.W3CEx );
          types.Add( selmcrmi.DbStructure.LogType.FW1 );
          types.Add(selmcrmi.DbStructure.LogType.RAW);
-         types.Add(selmcrmi.DbStructure.LogType.SnmpTrap);
+         types.Add(selmcrmi.DbStructure.LogType.Syslog);
          types.Add(selmcrmi.DbStructure.LogType.EMail);
 
 			// This replaces the LogTypes list that the designer loads from resources.

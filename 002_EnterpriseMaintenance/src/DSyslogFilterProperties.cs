@@ -226,9 +226,10 @@ namespace EnterpriseMaintenance
             }
             catch (Exception ex)
             {
-                // A failure here is only logged. Tag has already been written, so the job filter
-                // can disagree with the saved condition.
+                // A failure here is logged and shown. Tag has already been written, so the job
+                // filter can disagree with the saved condition.
                 LANDETROLog.LogError("Failed to save the filtering conditions " + ex.Message);
+                CommonUtils.MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         /// <summary>

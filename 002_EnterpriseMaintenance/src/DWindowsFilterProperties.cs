@@ -259,7 +259,7 @@ namespace EnterpriseMaintenance
         /// <summary>
         /// Builds JobFilter.Filter from the trimmed field texts, the checked event types, the
         /// extended restrictions and the admin choice. The current Filter is passed to GetFilter.
-        /// Any exception is only logged, so the save still completes and Filter keeps whatever
+        /// Any exception is logged and shown; the save still completes and Filter keeps whatever
         /// value it had before.
         /// </summary>
         private void SaveConditionFilters()
@@ -295,6 +295,7 @@ namespace EnterpriseMaintenance
 			catch(System.Exception exc)
 			{
 				GFILog.LogError("Failed to save the filtering conditions " + exc.Message);
+				CommonUtils.MsgBox.Show(exc.Message, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 			}
         }
 

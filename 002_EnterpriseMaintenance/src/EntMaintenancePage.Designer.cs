@@ -311,7 +311,7 @@ namespace EnterpriseMaintenance
             this.actDeleteJob.StartsGroup = false;
             this.actDeleteJob.TabStop = true;
             this.actDeleteJob.VisitedLinkColor = System.Drawing.Color.RoyalBlue;
-            this.actDeleteJob.Click += new System.EventHandler(this.actDeleteJob_Click);
+            this.actDeleteJob.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.actDeleteJob_Click);
             // 
             // actIncreasePriority
             // 

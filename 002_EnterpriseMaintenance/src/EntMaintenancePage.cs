@@ -295,6 +295,8 @@ namespace EnterpriseMaintenance
                     catch (Exception ex)
                     {
                         GFILog.LogError("Failed to add the new job. Exception: " + ex.Message);
+                        MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                     LoadJobsList();
                     Audit.LogInfo(Properties.Resources.AuditCreateJob, job.Id, ImportExportJob.JobTypeNames[job.Type]);
@@ -1134,13 +1136,14 @@ namespace EnterpriseMaintenance
 
         private void actionLinkFaq_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // faqLink stays null when the topics file cannot be read even on reload. Process.Start
-            // then receives null.
+            // faqLink stays null when the topics file cannot be read even on reload. Nothing is
+            // opened then.
             if (faqLink == null)
             {
                 LoadHelpTopics();
             }
-            System.Diagnostics.Process.Start(faqLink);
+            if (faqLink != null)
+                System.Diagnostics.Process.Start(faqLink);
         }
 
         private void actCreateJobDecrypt_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1157,7 +1160,7 @@ namespace EnterpriseMaintenance
             // process path are passed in plain text.
             string password = e.Argument.ToString();
             string args = "";
-            string title = (decyptJob) ? "\"Decrypt database job...\"" : "\"Re-encrrypt database job ...\"";
+            string title = (decyptJob) ? "Decrypt database job..." : "Re-encrrypt database job ...";
             args += "/title:" + "\"" + title + "\"" + " /process:" + "\"" + executablePath + "\\DbMaintainance.exe " + "\"";
             string argsToEncode = "";
             argsToEncode += "/database:" + databasename;
@@ -1180,6 +1183,7 @@ namespace EnterpriseMaintenance
             do
             {
             } while (!myProcess.HasExited);
+            myProcess.Dispose();
         }
 
         private void refreshTimer_Tick(object sender, EventArgs e)

@@ -280,15 +280,20 @@ namespace EnterpriseMaintenance.Controls
 
         private void BackgroundWorkerUpdateTable_DoWork(object sender, DoWorkEventArgs e)
         {
-            // UpdateTable catches and logs its own exceptions, so a failed update still ends here
-            // with the button re-enabled.
-            UpdateTable();
+            // UpdateTable reads the list and shows its messages, so it runs on the control's
+            // thread. It catches its own exceptions, so a failed update still ends here with the
+            // button re-enabled.
+            Invoke((MethodInvoker)UpdateTable);
         }
 
         private void BackgroundWorkerUpdateTable_RunWorkerCompleted(object sender,
             RunWorkerCompletedEventArgs e)
         {
             // The button stays disabled from RunWorker until this handler restores it.
+            if (e.Error != null)
+            {
+                MsgBox.Show(this, String.Format(Resources.SQLCreateTableFailed, SqlTableName), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             ButtonUpdateTable.Text = "&Update Table";
             ButtonUpdateTable.Enabled = true;
         }
@@ -529,8 +534,8 @@ namespace EnterpriseMaintenance.Controls
                         return;
                     }
                     // The table is created when absent and updated otherwise. A success message
-                    // appears only if that call returns without throwing. Exceptions are only
-                    // logged, with no message box.
+                    // appears only if that call returns without throwing. Exceptions are logged
+                    // and reported as a failure.
                     if (msSqlDb.TableExists() == false)
                     {
                         msSqlDb.CreateTable(columns);
@@ -551,6 +556,10 @@ namespace EnterpriseMaintenance.Controls
                 catch (Exception err)
                 {
                     LANDETROLog.LogError("Failed to create \\update table {0} : {1}", SqlTableName, err.Message);
+                    MsgBox.Show(this,
+                        String.Format(Resources.SQLCreateTableFailed, SqlTableName),
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Error);
                 }
             }
         }

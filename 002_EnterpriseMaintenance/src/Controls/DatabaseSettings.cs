@@ -327,7 +327,7 @@ namespace EnterpriseMaintenance.Controls
                 return false;
             }
 
-            if (textBoxTableName.Text.Length == 0)
+            if (TableName.Length == 0)
             {
                 MsgBox.Show(this,
                                Properties.Resources.TableNameEmpty,
@@ -605,7 +605,9 @@ namespace EnterpriseMaintenance.Controls
         /// <param name="e">The <see cref="System.ComponentModel.DoWorkEventArgs"/> instance containing the event data.</param>
         private void BackgroundWorkerTestConnection_DoWork(object sender, DoWorkEventArgs e)
         {
-            HasConnectionSucceeded = TestConnection();
+            // TestConnection reads the fields and asks its questions, so it runs on the control's
+            // thread.
+            HasConnectionSucceeded = (bool)Invoke(new Func<bool>(TestConnection));
             // This flag means a test ran, not that it passed; HasConnectionSucceeded holds the
             // result. Any later field edit clears it again through OnChange.
             WasConnectionVerified = true;
@@ -614,8 +616,8 @@ namespace EnterpriseMaintenance.Controls
             // button always passes true.
             if (HasConnectionSucceeded && (bool) e.Argument)
             {
-                MsgBox.Show(this, string.Format(Properties.Resources.SQLConnectionSucceded, ServerName),
-                               MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                Invoke((MethodInvoker)(() => MsgBox.Show(this, string.Format(Properties.Resources.SQLConnectionSucceded, ServerName),
+                               MessageBoxButtons.OK, MessageBoxIcon.Asterisk)));
             }
         }
 

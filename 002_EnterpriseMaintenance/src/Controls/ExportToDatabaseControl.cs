@@ -237,7 +237,7 @@ namespace EnterpriseMaintenance.Controls
             if (cbMainDBSizeType.SelectedIndex == 0 && numericMainDbSize.Value > 1024)
             {
                 MsgBox.Show("Value can't be bigger than 1024 MB!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                numericDbSize.Focus();
+                numericMainDbSize.Focus();
                 return false;
             }
 

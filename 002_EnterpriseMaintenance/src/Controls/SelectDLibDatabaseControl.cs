@@ -250,7 +250,7 @@ namespace EnterpriseMaintenance.Controls
                 {
                     dlibXmlName = Path.GetFileName(FileName);
                     // For example, "Sales_meta.xml" gives "Sales".
-                    short_name = dlibXmlName.Substring(0, dlibXmlName.IndexOf("_meta.xml"));
+                    short_name = dlibXmlName.Substring(0, dlibXmlName.IndexOf("_meta.xml", StringComparison.OrdinalIgnoreCase));
                     comboBoxDlibName.Items.Add(short_name);
                 }
             }
